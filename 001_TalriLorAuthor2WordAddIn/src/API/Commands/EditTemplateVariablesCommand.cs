@@ -1,0 +1,31 @@
+using TalriLor.Author2.WordAddIn.Model;
+using TalriLor.Author2.WordAddIn.Properties;
+using Microsoft.Office.Interop.Word;
+using System.Windows.Forms;
+using IoForm = TalriLor.Author2.WordAddIn.UI.EditTemplateVariablesForm;
+
+namespace TalriLor.Author2.WordAddIn.API.Commands
+{
+	public class EditTemplateVariablesCommand : ICommand
+	{
+		public void Execute(Document document)
+		{
+			var addInState = ServiceLocator.AddInState;
+			// Metadata is read from the active document, while the check below uses the document
+			// passed in.
+			var metadata = addInState.GetActiveDocumentMetaData();
+
+			// Only documents with add-in metadata can be edited; other documents get a stop
+			// message.
+			if (!addInState.MetaData.ContainsKey(document))
+			{
+				MessageBox.Show(Resources.Save_NotIoTemplate, Resources.AddInTitle, MessageBoxButtons.OK, MessageBoxIcon.Stop);
+				return;
+			}
+
+			VariableModel variableModel = VariableModel.FromMetadata(metadata);
+			IoForm editVariables = new IoForm(variableModel);
+			editVariables.ShowDialog();
+		}
+	}
+}

@@ -1,0 +1,87 @@
+using System.Collections.Generic;
+using System.IO;
+using Word = Microsoft.Office.Interop.Word;
+
+namespace TalriLor.Author2.WordAddIn.API.Commands
+{
+    /// <summary>
+    /// Copies a stored template into the current selection, giving its constructs fresh tags so
+    /// they do not clash with tags already in this document.
+    /// </summary>
+    public class EmbedDocumentCommand : ICommand
+    {
+        private int templateId;
+
+        public static EmbedDocumentCommand Create(int templateId)
+        {
+            // Only positive ids are accepted; Create is the sole way to build this command.
+            Check.IsTrue(templateId > 0, "templateId was zero");
+            return new EmbedDocumentCommand { templateId = templateId };
+        }
+
+        private EmbedDocumentCommand() { }
+
+        public void Execute(Word.Document document)
+        {
+            string filePath = Path.GetTempFileName();
+            IWebApiRestClient webApiClient = ServiceLocator.WebApiRestClient;
+            IAddInState state = ServiceLocator.AddInState;
+            Word.Application application = Globals.ThisAddIn.Application;
+
+            Response<string> response = webApiClient.GetTemplate(GetTemplateRequest.Create(state.Token, templateId));
+            File.WriteAllBytes(filePath, response.RawBytes);
+
+            Word.Documents wordDocuments = application.Documents;
+            
+            // Opened hidden and kept out of recent files, so it is read only for its metadata.
+            Word.Document templateDoc = wordDocuments.OpenNoRepairDialog(filePath, false, AddToRecentFiles: false, Visible: false, OpenAndRepair: false);
+            
+            var newTag = new Dictionary<string,string>();
+            foreach (KeyValuePair<string, string> metaData in state.MetaData[templateDoc])
+            {
+                string key = metaData.Key;
+                // Keys starting with '__' are document-level settings and are not copied, so the
+                // target keeps its own.
+                if (!key.StartsWith("__"))
+                {
+                    if (key.Contains(":"))
+                    {
+                        // The part before the first ':' is the construct's tag; one new tag is
+                        // allocated per source tag and reused for all its keys.
+                        string destId = key.Substring(0, key.IndexOf(':'));
+                        if (!newTag.ContainsKey(destId))
+                        {
+                            string tag = InsertDocumentConstructCommand.AllocateTag(state, document);
+                            newTag.Add(destId, tag);
+                        }
+                        // Replace changes every occurrence of the old tag in the key, not only the
+                        // prefix.
+                        key = key.Replace(destId, newTag[destId]);
+                    }
+                    state.MetaData[document].Add(key, metaData.Value);
+                }
+            }
+
+            ((Word._Document) templateDoc).Close(false);
+
+            // The file is inserted at the selection only after the temporary document is closed.
+            Globals.ThisAddIn.Application.Selection.InsertFile(filePath, ConfirmConversions: false, Link: false, Attachment: false);
+
+            // Controls in every story range are checked, so headers, footers and similar stories
+            // are retagged too.
+            foreach (var storyRange in document.StoryRanges)
+            {
+                foreach (Word.ContentControl control in ((Word.Range) storyRange).ContentControls)
+                {
+                    if (newTag.ContainsKey(control.Tag))
+                    {
+                        control.Tag = newTag[control.Tag];
+                    }
+                }
+            }
+            File.Delete(filePath);
+            // Writes the merged metadata back into the document.
+            state.DoCommand(new UpdateDocumentCommand());
+        }
+    }
+}

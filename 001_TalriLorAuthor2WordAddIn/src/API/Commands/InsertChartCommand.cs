@@ -1,0 +1,28 @@
+using TalriLor.Author2.WordAddIn.Model;
+using TalriLor.Author2.WordAddIn.Properties;
+using Microsoft.Office.Interop.Word;
+using System.Windows.Forms;
+using IoForm = TalriLor.Author2.WordAddIn.UI.InsertChartForm;
+
+namespace TalriLor.Author2.WordAddIn.API.Commands
+{
+    public class InsertChartCommand : ICommand
+    {
+		public ChartModel ChartModel { get; set; }
+
+		public void Execute(Document document)
+        {
+            var addInState = ServiceLocator.AddInState;
+
+			// Charts can only go into documents that carry add-in metadata.
+			if (!addInState.MetaData.ContainsKey(document))
+			{
+				MessageBox.Show(Resources.Save_NotIoTemplate, Resources.AddInTitle, MessageBoxButtons.OK, MessageBoxIcon.Stop);
+				return;
+			}
+
+			IoForm insertChart = new IoForm(ChartModel);
+			insertChart.ShowDialog();
+        }
+    }
+}

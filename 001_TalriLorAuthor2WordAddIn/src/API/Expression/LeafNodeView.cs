@@ -1,0 +1,15 @@
+using System.Collections.Generic;
+
+namespace TalriLor.Author2.WordAddIn.API.Expression
+{
+    /// <summary>
+    /// Passes the list through unchanged.
+    /// </summary>
+    public class LeafNodeView : INodeView
+    {
+        public List<ExpTreeNode> Apply(List<ExpTreeNode> to)
+        {
+            return to;
+        }
+    }
+}

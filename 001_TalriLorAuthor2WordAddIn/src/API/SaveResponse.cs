@@ -1,0 +1,12 @@
+namespace TalriLor.Author2.WordAddIn.API
+{
+	/// <summary>
+	/// Holds no fields and carries no data.
+	/// </summary>
+	public class SaveResponse
+	{
+		public SaveResponse()
+		{
+		}
+	}
+}

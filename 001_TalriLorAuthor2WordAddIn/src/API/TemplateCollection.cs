@@ -1,0 +1,17 @@
+using Newtonsoft.Json;
+using System.Collections.Generic;
+
+namespace TalriLor.Author2.WordAddIn.API
+{
+	/// <summary>
+	/// Count comes from the service's "__count" field and is not computed from Items.
+	/// </summary>
+	public class TemplateCollection
+	{
+		[JsonProperty("__count")]
+		public int Count { get; set; }
+
+		[JsonProperty("items")]
+		public List<Template> Items { get; set; }
+	}
+}

@@ -1,0 +1,52 @@
+using System;
+using TalriLor.Author2.WordAddIn.API;
+using TalriLor.Author2.WordAddIn.API.Commands;
+
+
+namespace TalriLor.Author2.WordAddIn.UI
+{
+    /// <summary>
+    /// Handles the name-only dialog used to insert a locked area. It sets the dialog's title
+    /// itself.
+    /// </summary>
+    public class InsertLockedPresenter
+    {
+        #region Private fields
+
+        private IInsertNameView view;
+
+        #endregion
+
+        public InsertLockedPresenter(IInsertNameView insertNameForm)
+        {
+            // Throws when given no view, because every handler below dereferences it.
+            Check.IsNotNull(insertNameForm, "insertNameForm was null");
+            view = insertNameForm;
+            
+            view.WindowTitle = "Insert locked area";
+
+            view.CancelClick += insertConditionView_CancelClick;
+            view.InsertClick += insertConditionView_InsertClick;
+        }
+
+        private void insertConditionView_InsertClick(object sender, EventArgs e)
+        {
+            if (view.IsValid())
+            {
+                var name = view.ControlName;
+                // IsValid is expected to catch an empty name already. This throws if a blank one
+                // still gets through.
+                Check.IsNotNullOrWhiteSpace(name, "name was null or whitespace");
+
+                // The dialog closes only after the command has been issued.
+                ServiceLocator.AddInState.DoCommand(InsertDocumentConstructCommand.CreateLocked(name));
+                view.Close();
+            }
+        }
+
+        private void insertConditionView_CancelClick(object sender, EventArgs e)
+        {
+            view.Close();
+        }
+    }
+}

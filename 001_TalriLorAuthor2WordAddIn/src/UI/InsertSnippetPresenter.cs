@@ -1,0 +1,162 @@
+using System;
+using System.Windows.Forms;
+using TalriLor.Author2.WordAddIn.API;
+using TalriLor.Author2.WordAddIn.API.Commands;
+using ServiceLocator = TalriLor.Author2.WordAddIn.API.ServiceLocator;
+
+namespace TalriLor.Author2.WordAddIn.UI
+{
+  /// <summary>
+  /// Presenter for the insert-snippet dialog: loads sub-categories on view load, fetches that
+  /// category's templates when the category changes, and issues the insert command for the selected
+  /// template.
+  /// </summary>
+  public class InsertSnippetPresenter
+  {
+    private IInsertSnippetView view;
+    private Template insertTemplate;
+    private System.ComponentModel.BackgroundWorker loadBackgroundWorker = new System.ComponentModel.BackgroundWorker();
+    private System.ComponentModel.BackgroundWorker snippetFetchBackgroundWorker = new System.ComponentModel.BackgroundWorker();
+
+    public InsertSnippetPresenter(IInsertSnippetView view)
+    {
+      Check.IsNotNull(view, "view was null");
+
+      this.view = view;
+      this.view.Load += new EventHandler(view_Load);
+      this.view.InsertClick += new EventHandler(view_InsertClick);
+
+      ConfigureView(view);
+    }
+
+    private void view_InsertClick(object sender, EventArgs e)
+    {
+      Check.IsNotNull(insertTemplate, "no template selected");
+
+      // Must match the item text in the InsertAs list exactly; any other text reaches Check.Panic.
+      switch (this.view.InsertAs.Text)
+      {
+        case "Reference":
+          // Reference inserts a sub-template construct by name and Guid, while Content embeds the
+          // document by numeric Id.
+          ServiceLocator.AddInState.DoCommand(InsertDocumentConstructCommand.CreateSubTemplate(insertTemplate.Name, insertTemplate.Guid));
+          break;
+        case "Content":
+          ServiceLocator.AddInState.DoCommand(EmbedDocumentCommand.Create(insertTemplate.Id));
+          break;
+        default:
+          Check.Panic("switch fell through in InsertClick");
+          break;
+      }
+
+      this.view.Close();
+    }
+
+    private void ConfigureView(IInsertSnippetView view)
+    {
+      view.Templates.DisplayMember = "Name";
+      view.Templates.ValueMember = "Id";
+      view.Templates.SelectedValueChanged += new EventHandler(Templates_SelectedValueChanged);
+
+      view.Categories.DisplayMember = "Name";
+      view.Categories.ValueMember = "Id";
+      view.Categories.SelectedValueChanged += new EventHandler(Categories_SelectedValueChanged);
+
+      // Preselects the first insert mode so InsertAs.Text is never empty when Insert is clicked.
+      view.InsertAs.SelectedIndex = 0;
+    }
+
+    private void Templates_SelectedValueChanged(object sender, EventArgs e)
+    {
+      // SelectedItem is null when the list is empty, which keeps the Insert button disabled.
+      insertTemplate = (Template)view.Templates.SelectedItem;
+      view.TheInsertButton.Enabled = insertTemplate != null;
+    }
+
+    private void Categories_SelectedValueChanged(object sender, EventArgs e)
+    {
+      Int32 i = 0;
+      // Skips the fetch when the selected value is not an integer id, which can happen while the
+      // data source is being bound.
+      if (!Int32.TryParse(view.Categories.SelectedValue.ToString(), out i))
+      {
+        return;
+      }
+
+      view.IsBusy = true;
+
+      // Handlers are removed before being added so repeated category changes leave exactly one
+      // DoWork and one RunWorkerCompleted subscription.
+      snippetFetchBackgroundWorker.DoWork -= new System.ComponentModel.DoWorkEventHandler(snippetFetchBackgroundWorker_DoWork);
+      snippetFetchBackgroundWorker.RunWorkerCompleted -= new System.ComponentModel.RunWorkerCompletedEventHandler(snippetFetchBackgroundWorker_RunWorkerCompleted);
+      snippetFetchBackgroundWorker.DoWork += new System.ComponentModel.DoWorkEventHandler(snippetFetchBackgroundWorker_DoWork);
+      snippetFetchBackgroundWorker.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(snippetFetchBackgroundWorker_RunWorkerCompleted);
+      // RunWorkerAsync throws if a fetch is still running, so changing category again before the
+      // previous fetch finishes raises an exception.
+      snippetFetchBackgroundWorker.RunWorkerAsync(i);
+    }
+
+    private void snippetFetchBackgroundWorker_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
+    {
+      // On error the method returns before IsBusy is reset, so the view stays busy after the
+      // message.
+      if (e.Error != null)
+      {
+        System.Windows.Forms.MessageBox.Show("Error: " + e.Error.Message);
+        return;
+      }
+
+      view.IsBusy = false;
+      Response<TemplateCollection> result = (Response<TemplateCollection>)e.Result;
+
+      view.Templates.DataSource = result.Data.Items;
+    }
+
+    private void snippetFetchBackgroundWorker_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
+    {
+      Int32 i = (Int32)e.Argument;
+      IWebApiRestClient webApi = ServiceLocator.WebApiRestClient;
+      IAddInState addInState = ServiceLocator.AddInState;
+
+      Response<TemplateCollection> results = webApi.Templates(TemplateListRequest.Create(addInState.Token, i));
+      e.Result = results;
+    }
+
+    private void view_Load(object sender, EventArgs e)
+    {
+      view.IsBusy = true;
+
+      // Handlers are added without removal, so Load is expected to be raised only once per
+      // presenter.
+      loadBackgroundWorker.DoWork +=new System.ComponentModel.DoWorkEventHandler(loadBackgroundWorker_DoWork);
+      loadBackgroundWorker.RunWorkerCompleted +=new System.ComponentModel.RunWorkerCompletedEventHandler(loadBackgroundWorker_RunWorkerCompleted);
+
+      Token token = ServiceLocator.AddInState.Token;
+      string documentType = ServiceLocator.AddInState.CurrentDocumentDataSourceType;
+
+      var request = CategoryListRequest.Create(token, CategoryType.Sub, documentType);
+      loadBackgroundWorker.RunWorkerAsync(request);
+    }
+
+    private void loadBackgroundWorker_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
+    {
+      if (e.Error != null)
+      {
+        MessageBox.Show("Error occurred: " + e.Error?.ToString());
+        return;
+      }
+
+      view.IsBusy = false;
+      view.Categories.DataSource = e.Result;
+    }
+
+    private void loadBackgroundWorker_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
+    {
+      CategoryListRequest req = (CategoryListRequest)e.Argument;
+
+      Response<CategoryCollection> response = ServiceLocator.WebApiRestClient.Categories(req);
+
+      e.Result = response.Data.Items;
+    }
+  }
+}

@@ -1,0 +1,7 @@
+namespace TalriLor.IO.Contracts.DesktopAgent.GIology
+{
+	[MessageDestination(Destination.Client)]
+	public class GIologyApplyLegProhibitionDocumentRequestMessage : BaseMessage
+	{
+	}
+}
