@@ -1,6 +1,5 @@
 using System;
 using TalriLor.Author2.WordAddIn.API.Expression;
-using TalriLor.Author2.WordAddIn.Controls;
 
 namespace TalriLor.Author2.WordAddIn.UI
 {
@@ -96,7 +95,7 @@ namespace TalriLor.Author2.WordAddIn.UI
         private void DoField()
         {
             var expressionPicker = new ExpressionPickerForm(
-                this.view.FilterForCollections ? ViewType.Collections : ViewType.None, this.view.Insert, null);
+                this.view.FilterForCollections ? ViewType.Collection : ViewType.Leaf, this.view.Insert, null);
             expressionPicker.ShowDialog();
 
             var expression = expressionPicker.Expression;

@@ -8,7 +8,6 @@ using TalriLor.Author2.WordAddIn.Properties;
 using Microsoft.Office.Interop.Word;
 using Color = System.Drawing.Color;
 using Document = Microsoft.Office.Interop.Word.Document;
-using Expression = TalriLor.Author2.WordAddIn.API.Expression.Expression;
 
 namespace TalriLor.Author2.WordAddIn.UI
 {
@@ -229,7 +228,7 @@ namespace TalriLor.Author2.WordAddIn.UI
                 // kept.
                 var childrenDoCountain = ProcessNode(childNode, ExpTreeNode);
 
-                if ((childrenDoCountain) || (viewType == ViewType.Collection && item.IsCollection) || (viewType == ViewType.SingleInstance))
+                if ((childrenDoCountain) || (viewType == ViewType.Collection && item.IsCollection) || (viewType == ViewType.Leaf))
                 {
                     node.Nodes.Add(childNode);
                     added = true;

@@ -3,6 +3,7 @@ using System.Linq;
 using TalriLor.Author2.WordAddIn.API;
 using TalriLor.Author2.WordAddIn.API.Commands;
 using TalriLor.Author2.WordAddIn.Model;
+using Expression = TalriLor.Author2.WordAddIn.API.Expression;
 
 namespace TalriLor.Author2.WordAddIn.UI
 {
@@ -177,11 +178,11 @@ namespace TalriLor.Author2.WordAddIn.UI
         private void SetSeriesDetails()
         {
             // Line charts get a value axis. Every other chart type gets a category axis.
-            var translation = ChartAxisType.CategoryType;
+            var translation = ChartAxisType.Single;
 
             if (new[] {"Line", "Line3D"}.Contains(model.ChartType))
             {
-                translation = ChartAxisType.ValueType;
+                translation = ChartAxisType.Multiple;
             }
 
             view.SetSeriesDetails(translation);

@@ -3,6 +3,7 @@ using System.Linq;
 using TalriLor.Author2.WordAddIn.API;
 using TalriLor.Author2.WordAddIn.API.Commands;
 using TalriLor.Author2.WordAddIn.API.Impl;
+using Expression = TalriLor.Author2.WordAddIn.API.Expression;
 
 namespace TalriLor.Author2.WordAddIn.UI
 {

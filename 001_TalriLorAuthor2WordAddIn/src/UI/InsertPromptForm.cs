@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 using TalriLor.Author2.WordAddIn.API;
-using TalriLor.Author2.WordAddIn.Controls;
 using TalriLor.Author2.WordAddIn.Model;
 
 namespace TalriLor.Author2.WordAddIn.UI
@@ -188,7 +187,7 @@ namespace TalriLor.Author2.WordAddIn.UI
             this.InsertButton = new System.Windows.Forms.Button();
             this.CancelDialogButton = new System.Windows.Forms.Button();
             this.expressionLabel = new System.Windows.Forms.Label();
-            this.ExpressionControl = new TalriLor.Author2.WordAddIn.Controls.ExpressionEditorControl();
+            this.ExpressionControl = new TalriLor.Author2.WordAddIn.UI.ExpressionEditorControl();
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).BeginInit();
             this.SuspendLayout();
             // 

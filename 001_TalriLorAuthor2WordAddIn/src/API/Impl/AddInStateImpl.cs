@@ -2,8 +2,11 @@ namespace TalriLor.Author2.WordAddIn.API.Impl
 {
   using System;
   using System.Collections.Generic;
+  using System.Linq;
+  using System.Xml.Linq;
   using TalriLor.Author2.WordAddIn.API.Commands;
   using log4net;
+  using Microsoft.Office.Core;
   using Microsoft.Office.Interop.Word;
   using UI.Config;
 
@@ -112,6 +115,39 @@ namespace TalriLor.Author2.WordAddIn.API.Impl
       // callers must handle both.
       Check.IsTrue(metaData.ContainsKey(document), "No metadata for current document. Not an IO template document.");
       return metaData[document];
+    }
+
+    /// <summary>
+    /// Reads the document's metadata back from its custom XML part, the inverse of
+    /// UpdateDocumentCommand, and follows the document's content controls. A document without the
+    /// part is not an IO template.
+    /// </summary>
+    public void RaiseDocumentOpen(Document document, bool refreshMetadata = false)
+    {
+      Check.IsNotNull(document, "document was null");
+      if (refreshMetadata || !metaData.ContainsKey(document))
+      {
+        metaData.Remove(document);
+        var part = document.CustomXMLParts.Cast<CustomXMLPart>().SingleOrDefault(s => s.NamespaceURI == Constants.XMLNS);
+        if (part != null)
+        {
+          XNamespace ns = Constants.XMLNS;
+          var md = new OrderedDictionary<string, string>();
+          foreach (var pair in XDocument.Parse(part.XML).Root.Elements(ns + "p"))
+          {
+            md[(string)pair.Element(ns + "k")] = (string)pair.Element(ns + "v");
+          }
+          metaData.Add(document, md);
+          Log.InfoFormat("Loaded the metadata of template \"{0}\" ({1} entries)", md.ContainsKey(Constants.MKEY_TPLNAME) ? md[Constants.MKEY_TPLNAME] : "", md.Count);
+        }
+
+        document.ContentControlOnEnter -= OnContentControlEnter;
+        document.ContentControlOnEnter += OnContentControlEnter;
+        document.ContentControlOnExit -= OnContentControlExit;
+        document.ContentControlOnExit += OnContentControlExit;
+      }
+
+      RaiseTemplateLoadStateChanged(metaData.ContainsKey(document));
     }
 
     public void RaiseDocumentSave(Document document)

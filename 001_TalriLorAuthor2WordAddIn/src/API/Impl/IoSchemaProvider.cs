@@ -63,7 +63,7 @@ namespace TalriLor.Author2.WordAddIn.API.Impl
       // generates the expression tree
       switch (viewType)
       {
-        case ViewType.Leaves:
+        case ViewType.Leaf:
           list = new LeafNodeView().Apply(list);
           break;
 

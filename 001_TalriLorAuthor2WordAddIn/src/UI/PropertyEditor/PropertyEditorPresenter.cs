@@ -19,7 +19,7 @@ namespace TalriLor.Author2.WordAddIn.UI.PropertyEditor
         private void view_ExpressionPick(object sender, ExpressionEventArgs e)
         {
             // Collection fields open the picker on selectable lists, other fields on leaf values.
-            var expressionPicker = new ExpressionPickerForm(e.FilterForCollections ? ViewType.SelectableLists : ViewType.Leaf, false, null);
+            var expressionPicker = new ExpressionPickerForm(e.FilterForCollections ? ViewType.Collection : ViewType.Leaf, false, null);
             expressionPicker.ShowDialog();
 
             // A blank or whitespace expression means nothing was picked, so the field keeps its
