@@ -1,8 +1,5 @@
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
-using System.Reflection;
-using TalriLor.Author2.WordAddIn.API;
 using TalriLor.Author2.WordAddIn.API.Expression;
 using TalriLor.Author2.WordAddIn.API.Impl;
 using Xunit;
@@ -11,17 +8,6 @@ namespace TalriLor.Tests.AddIn
 {
     public class ExpressionTests
     {
-        /// <summary>
-        /// Leaves the shipped schema and formats in the add-in's cache, as signing in does.
-        /// </summary>
-        private static void CacheSchemaAndFormats()
-        {
-            var version = typeof(IoSchemaProvider).Assembly.GetName().Version;
-            var folder = StaticFunctions.GetApplicationDirectory();
-            File.Copy(Path.Combine(WordWithAddIn.DataFolder, "schema.xsd"), Path.Combine(folder, "AuthorSchema_" + version + ".xsd"), true);
-            File.Copy(Path.Combine(WordWithAddIn.DataFolder, "formats.json"), Path.Combine(folder, "Formats_" + version + ".json"), true);
-        }
-
         private static ExpTreeNode Child(ExpTreeNode node, string text)
         {
             return node.Children.Single(c => c.Text == text);
@@ -30,7 +16,7 @@ namespace TalriLor.Tests.AddIn
         [Fact]
         public void TheSchemaTreeHoldsTheDataSourcesRootOnly()
         {
-            CacheSchemaAndFormats();
+            WordWithAddIn.CacheSchemaAndFormats();
             var provider = new IoSchemaProvider();
 
             var leaves = provider.GetSchemaTree("FactFind", ViewType.Leaf, true);
@@ -52,7 +38,7 @@ namespace TalriLor.Tests.AddIn
         [Fact]
         public void TheCodeGeneratorWritesAndResolvesPaths()
         {
-            CacheSchemaAndFormats();
+            WordWithAddIn.CacheSchemaAndFormats();
             var tree = new IoSchemaProvider().GetSchemaTree("FactFind", ViewType.Leaf, true);
             var premium = Child(Child(Child(tree[0], "Policies"), "Policy"), "Premium");
             var generator = new ExpressionCodeGenerator();
@@ -67,7 +53,7 @@ namespace TalriLor.Tests.AddIn
         [Fact]
         public void FormatsAreFilteredByTheExpressionsType()
         {
-            CacheSchemaAndFormats();
+            WordWithAddIn.CacheSchemaAndFormats();
             var cached = new FormatsProvider().GetFormats(true);
             var formats = new Formats();
 

@@ -37,6 +37,17 @@ namespace TalriLor.Tests.AddIn
         }
 
         /// <summary>
+        /// Leaves the shipped schema and formats in the add-in's cache, as signing in does.
+        /// </summary>
+        public static void CacheSchemaAndFormats()
+        {
+            var version = typeof(ThisAddIn).Assembly.GetName().Version;
+            var folder = TalriLor.Author2.WordAddIn.API.StaticFunctions.GetApplicationDirectory();
+            File.Copy(Path.Combine(DataFolder, "schema.xsd"), Path.Combine(folder, "AuthorSchema_" + version + ".xsd"), true);
+            File.Copy(Path.Combine(DataFolder, "formats.json"), Path.Combine(folder, "Formats_" + version + ".json"), true);
+        }
+
+        /// <summary>
         /// Opens a copy of the shipped template, so that a test may change and save it.
         /// </summary>
         public static Document OpenTemplateCopy()
@@ -47,15 +58,50 @@ namespace TalriLor.Tests.AddIn
         }
 
         /// <summary>
+        /// Runs the action, and drives the dialog of type T that it opens, once it is shown.
+        /// </summary>
+        public static void WithDialog<T>(Action run, Action<T> drive) where T : Form
+        {
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                var dialog = System.Windows.Forms.Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                if (dialog != null)
+                {
+                    timer.Stop();
+                    drive(dialog);
+                }
+            };
+            timer.Start();
+            try
+            {
+                run();
+            }
+            finally
+            {
+                timer.Dispose();
+            }
+        }
+
+        /// <summary>
+        /// A control of the form, found by its name.
+        /// </summary>
+        public static T Find<T>(this Control form, string name) where T : Control
+        {
+            return (T)form.Controls.Find(name, true).Single();
+        }
+
+        /// <summary>
         /// Runs the action while closing each message box it shows; returns how many were shown.
         /// </summary>
         public static int ClosingMessageBoxes(Action action)
         {
             var shown = 0;
+            var before = System.Windows.Forms.Application.OpenForms.Cast<Form>().ToList();
             var timer = new Timer { Interval = 100 };
             timer.Tick += (s, e) =>
             {
-                foreach (var form in System.Windows.Forms.Application.OpenForms.Cast<Form>().Where(f => f.Visible).ToList())
+                foreach (var form in System.Windows.Forms.Application.OpenForms.Cast<Form>().Where(f => f.Visible).Except(before).ToList())
                 {
                     shown++;
                     form.Close();

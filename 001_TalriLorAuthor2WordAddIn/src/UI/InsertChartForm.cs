@@ -50,6 +50,8 @@ namespace TalriLor.Author2.WordAddIn.UI
             // The model must be bound before the presenter registers, since the series list binds
             // to its SeriesDefinitions member through this source.
             chartModelBindingSource.DataSource = model;
+            // Mono does not resolve the series member again when the model source changes.
+            seriesDefinitionsBindingSource.DataMember = "SeriesDefinitions";
             ChartTypeComboBox.DataSource = model.SupportedChartTypes;
 
             // The title and button text both follow model.Inserted, so the same form serves for

@@ -11,10 +11,6 @@ namespace TalriLor.Author2.WordAddIn.API.Commands
 		public void Execute(Document document)
 		{
 			var addInState = ServiceLocator.AddInState;
-			// Metadata is read from the active document, while the check below uses the document
-			// passed in.
-			var metadata = addInState.GetActiveDocumentMetaData();
-
 			// Only documents with add-in metadata can be edited; other documents get a stop
 			// message.
 			if (!addInState.MetaData.ContainsKey(document))
@@ -22,6 +18,10 @@ namespace TalriLor.Author2.WordAddIn.API.Commands
 				MessageBox.Show(Resources.Save_NotIoTemplate, Resources.AddInTitle, MessageBoxButtons.OK, MessageBoxIcon.Stop);
 				return;
 			}
+
+			// Metadata is read from the active document, while the check above uses the document
+			// passed in.
+			var metadata = addInState.GetActiveDocumentMetaData();
 
 			VariableModel variableModel = VariableModel.FromMetadata(metadata);
 			IoForm editVariables = new IoForm(variableModel);
