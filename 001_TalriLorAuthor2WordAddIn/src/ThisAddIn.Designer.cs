@@ -22,6 +22,11 @@ namespace TalriLor.Author2.WordAddIn
             this.CustomTaskPanes = Globals.Factory.CreateCustomTaskPaneCollection();
         }
 
+        protected override Microsoft.Office.Tools.Ribbon.IRibbonExtension[] CreateRibbonObjects()
+        {
+            return new Microsoft.Office.Tools.Ribbon.IRibbonExtension[] { new Ribbon() };
+        }
+
         protected override void FinishInitialization()
         {
             this.InternalStartup();

@@ -16,7 +16,7 @@ namespace WordHost
         private readonly WordApplication word;
         private readonly LoadedAddIn addIn;
         private readonly Document document;
-        private readonly TabControl ribbonTabs = new TabControl { Dock = DockStyle.Top, Height = 120 };
+        private readonly TabControl ribbonTabs = new TabControl { Dock = DockStyle.Top, Height = 130 };
         private readonly TreeView controlTree = new TreeView { Dock = DockStyle.Fill, HideSelection = false };
         private readonly TextBox documentText = new TextBox { Dock = DockStyle.Bottom, Height = 150, Multiline = true, ReadOnly = true, ScrollBars = ScrollBars.Vertical };
         private readonly Panel taskPaneArea = new Panel { Dock = DockStyle.Right, Width = 320 };
@@ -29,7 +29,7 @@ namespace WordHost
             this.addIn = addIn;
             this.document = document;
             Text = "Word (stand-in) - " + document.Name;
-            Size = new Size(1000, 700);
+            Size = new Size(1250, 750);
 
             var toolStrip = new ToolStrip { Dock = DockStyle.Top };
             toolStrip.Items.Add(new ToolStripButton("Save", null, (s, e) => Save()) { Name = "SaveButton" });
@@ -53,11 +53,11 @@ namespace WordHost
             foreach (var tab in addIn.Ribbons.SelectMany(r => r.Tabs))
             {
                 var page = new TabPage(tab.Label ?? tab.Name);
-                var groups = new FlowLayoutPanel { Dock = DockStyle.Fill };
+                var groups = new FlowLayoutPanel { Dock = DockStyle.Fill, WrapContents = false, AutoScroll = true };
                 foreach (var group in tab.Groups)
                 {
-                    var box = new GroupBox { Text = group.Label, AutoSize = true };
-                    var items = new FlowLayoutPanel { Dock = DockStyle.Fill, AutoSize = true, WrapContents = false };
+                    var box = new GroupBox { Text = group.Label };
+                    var items = new FlowLayoutPanel { Location = new Point(6, 16), AutoSize = true, WrapContents = false };
                     foreach (var item in group.Items.OfType<StandInRibbonButton>())
                     {
                         var button = new Button { Name = item.Name, Text = item.Label, Tag = item, AutoSize = true, Image = item.ShowImage ? item.Image : null, TextImageRelation = TextImageRelation.ImageAboveText };
@@ -65,6 +65,7 @@ namespace WordHost
                         items.Controls.Add(button);
                     }
                     box.Controls.Add(items);
+                    box.Size = new Size(items.PreferredSize.Width + 12, items.PreferredSize.Height + 22);
                     groups.Controls.Add(box);
                 }
                 page.Controls.Add(groups);

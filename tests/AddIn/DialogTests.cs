@@ -15,12 +15,12 @@ namespace TalriLor.Tests.AddIn
     public class DialogTests
     {
         [Fact]
-        public void AboutShowsTheAddInsVersion()
+        public void TheRibbonsAboutButtonShowsTheAddInsVersion()
         {
             var document = Word.NewDocument();
             string version = null;
 
-            WithDialog<AboutForm>(() => ServiceLocator.AddInState.DoCommand(new AboutCommand()), form =>
+            WithDialog<AboutForm>(() => RibbonButton("AboutButton").PerformClick(), form =>
             {
                 version = form.Find<Label>("VersionValueLabel").Text;
                 form.Find<Button>("OkDialogButton").PerformClick();
@@ -128,7 +128,7 @@ namespace TalriLor.Tests.AddIn
         public void InsertsAreRefusedOnADocumentThatIsNoTemplate()
         {
             var document = Word.NewDocument();
-            var commands = new ICommand[] { new InsertValueCommand(), new InsertLockedCommand(), new InsertChartCommand(), new EditTemplateVariablesCommand() };
+            var commands = new ICommand[] { new InsertValueCommand(), new InsertConditionCommand(), new InsertRepeaterCommand(), new InsertLockedCommand(), new InsertChartCommand(), new EditTemplateVariablesCommand() };
 
             foreach (var command in commands)
             {
@@ -136,6 +136,12 @@ namespace TalriLor.Tests.AddIn
             }
             Assert.Empty(document.ContentControls.Cast<ContentControl>());
             Word.CloseDocument(document);
+
+            var snippet = OpenTemplateCopy();
+            ServiceLocator.AddInState.MetaData[snippet]["__templateType"] = "Sub";
+            Assert.Equal(1, ClosingMessageBoxes(() => ServiceLocator.AddInState.DoCommand(new InsertPromptCommand())));
+            Assert.Equal(1, ClosingMessageBoxes(() => ServiceLocator.AddInState.DoCommand(new InsertSnippetCommand())));
+            Word.CloseDocument(snippet);
         }
     }
 }

@@ -14,14 +14,23 @@ namespace TalriLor.Tests.AddIn
     /// </summary>
     internal static class WordWithAddIn
     {
-        private static readonly Lazy<WordApplication> word = new Lazy<WordApplication>(() =>
+        static WordWithAddIn()
         {
-            var application = new WordApplication();
-            AddInLoader.Load(application, typeof(ThisAddIn).Assembly);
-            return application;
-        });
+            Word = new WordApplication();
+            AddIn = AddInLoader.Load(Word, typeof(ThisAddIn).Assembly);
+        }
 
-        public static WordApplication Word { get { return word.Value; } }
+        public static WordApplication Word { get; private set; }
+
+        public static LoadedAddIn AddIn { get; private set; }
+
+        /// <summary>
+        /// The ribbon button of that name.
+        /// </summary>
+        public static StandInRibbonButton RibbonButton(string name)
+        {
+            return AddIn.Ribbons.SelectMany(r => r.Tabs).SelectMany(t => t.Groups).SelectMany(g => g.Items).OfType<StandInRibbonButton>().Single(b => b.Name == name);
+        }
 
         public static string DataFolder
         {
@@ -62,6 +71,7 @@ namespace TalriLor.Tests.AddIn
         /// </summary>
         public static void WithDialog<T>(Action run, Action<T> drive) where T : Form
         {
+            Exception failed = null;
             var timer = new Timer { Interval = 100 };
             timer.Tick += (s, e) =>
             {
@@ -69,7 +79,15 @@ namespace TalriLor.Tests.AddIn
                 if (dialog != null)
                 {
                     timer.Stop();
-                    drive(dialog);
+                    try
+                    {
+                        drive(dialog);
+                    }
+                    catch (Exception ex)
+                    {
+                        failed = ex;
+                        dialog.Close();
+                    }
                 }
             };
             timer.Start();
@@ -80,6 +98,10 @@ namespace TalriLor.Tests.AddIn
             finally
             {
                 timer.Dispose();
+            }
+            if (failed != null)
+            {
+                throw new InvalidOperationException("Driving the dialog failed", failed);
             }
         }
 

@@ -203,7 +203,7 @@ namespace TalriLor.Author2.WordAddIn.UI
 			// ExpressionEditorControl
 			// 
 			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Inherit;
 			this.Controls.Add(this.GroupButton);
 			this.Controls.Add(this.SortButton);
 			this.Controls.Add(this.FieldButton);
