@@ -24,6 +24,7 @@ namespace TalriLor.Author2.WordAddIn
             ServiceLocator.WebApiRestClient = new WebApiRestClient();
             ServiceLocator.SchemaProvider = new IoSchemaProvider();
             ServiceLocator.FormatsProvider = new FormatsProvider();
+            ServiceLocator.AuthClient = new AuthClient();
 
             var state = ServiceLocator.AddInState;
             Application.DocumentOpen += document => ManagedExceptionWrapper.Wrap(() => state.RaiseDocumentOpen(document));

@@ -1,13 +1,19 @@
 // Stand-in for the IO server, which can't be had here: a small ASP.NET Core program on 127.0.0.1
 // (the port is the "Urls" setting, or --urls) that does the server's part for the desktop parts.
 // Support reports are kept in files under its data folder (the "DataFolder" setting), the desktop
-// agent's conversations in memory.
+// agent's conversations in memory. The Word add-in's sign-in (/identity) is in SignIn.cs, its web
+// API (/api/v1) in WebApi.cs; access tokens live "AccessTokenLifetimeSeconds" (default 3600).
 using System.Collections.Concurrent;
 using System.Text.Json.Nodes;
 
 var builder = WebApplication.CreateBuilder(args);
 var app = builder.Build();
 var dataFolder = Path.Combine(app.Environment.ContentRootPath, app.Configuration["DataFolder"] ?? "data");
+
+// The Word add-in (001): it signs in with OpenID Connect, then calls the web API with the access token.
+var signIn = new SignIn(TimeSpan.FromSeconds(app.Configuration.GetValue("AccessTokenLifetimeSeconds", 3600)));
+signIn.Map(app);
+WebApi.Map(app, dataFolder, signIn);
 
 // The support-data collector (004) posts its report as the form field "report".
 app.MapPost("/nio/supportdata/submit", async (HttpRequest request) =>

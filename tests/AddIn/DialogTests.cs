@@ -35,7 +35,8 @@ namespace TalriLor.Tests.AddIn
         {
             var document = Word.NewDocument();
             var environments = ServiceLocator.EnvironmentProvider;
-            var local = environments.Selected;
+            var local = environments.Get("Local");
+            environments.Selected = local;
             CacheSchemaAndFormats();
             string collectorUrl = null;
             var cleared = 0;

@@ -114,16 +114,32 @@ namespace TalriLor.Tests.AddIn
         }
 
         /// <summary>
+        /// Waits, keeping the dialogs responsive, until the condition holds.
+        /// </summary>
+        public static void WaitUntil(Func<bool> condition)
+        {
+            var until = DateTime.Now.AddSeconds(20);
+            while (!condition())
+            {
+                if (DateTime.Now > until)
+                {
+                    throw new TimeoutException();
+                }
+                System.Windows.Forms.Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
+        }
+
+        /// <summary>
         /// Runs the action while closing each message box it shows; returns how many were shown.
         /// </summary>
         public static int ClosingMessageBoxes(Action action)
         {
             var shown = 0;
-            var before = System.Windows.Forms.Application.OpenForms.Cast<Form>().ToList();
             var timer = new Timer { Interval = 100 };
             timer.Tick += (s, e) =>
             {
-                foreach (var form in System.Windows.Forms.Application.OpenForms.Cast<Form>().Where(f => f.Visible).Except(before).ToList())
+                foreach (var form in System.Windows.Forms.Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.GetType().DeclaringType == typeof(MessageBox)).ToList())
                 {
                     shown++;
                     form.Close();

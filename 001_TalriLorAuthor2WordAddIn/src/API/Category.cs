@@ -1,4 +1,5 @@
 using Newtonsoft.Json;
+using RestSharp.Deserializers;
 
 namespace TalriLor.Author2.WordAddIn.API
 {
@@ -8,9 +9,11 @@ namespace TalriLor.Author2.WordAddIn.API
     public class Category
 	{
 		[JsonProperty("catID")]
+		[DeserializeAs(Name = "catID")]
 		public int Id { get; set; }
 
 		[JsonProperty("catName")]
+		[DeserializeAs(Name = "catName")]
 		public string Name { get; set; }
 	}
 }

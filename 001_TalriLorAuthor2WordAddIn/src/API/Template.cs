@@ -1,4 +1,5 @@
 using Newtonsoft.Json;
+using RestSharp.Deserializers;
 
 namespace TalriLor.Author2.WordAddIn.API
 {
@@ -8,12 +9,15 @@ namespace TalriLor.Author2.WordAddIn.API
 	public class Template
 	{
 		[JsonProperty("templateId")]
+		[DeserializeAs(Name = "templateId")]
 		public int Id { get; set; }
 
 		[JsonProperty("templateGuid")]
+		[DeserializeAs(Name = "templateGuid")]
 		public string Guid { get; set; }
 
 		[JsonProperty("templateName")]
+		[DeserializeAs(Name = "templateName")]
 		public string Name { get; set; }
 	}
 }

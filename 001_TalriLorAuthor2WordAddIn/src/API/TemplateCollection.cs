@@ -1,4 +1,5 @@
 using Newtonsoft.Json;
+using RestSharp.Deserializers;
 using System.Collections.Generic;
 
 namespace TalriLor.Author2.WordAddIn.API
@@ -9,9 +10,11 @@ namespace TalriLor.Author2.WordAddIn.API
 	public class TemplateCollection
 	{
 		[JsonProperty("__count")]
+		[DeserializeAs(Name = "__count")]
 		public int Count { get; set; }
 
 		[JsonProperty("items")]
+		[DeserializeAs(Name = "items")]
 		public List<Template> Items { get; set; }
 	}
 }
