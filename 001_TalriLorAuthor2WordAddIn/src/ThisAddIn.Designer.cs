@@ -38,6 +38,7 @@ namespace TalriLor.Author2.WordAddIn
     {
         private static ThisAddIn _ThisAddIn;
         private static Microsoft.Office.Tools.Word.ApplicationFactory _factory;
+        private static ThisRibbonCollection _ThisRibbonCollection;
 
         private Globals()
         {
@@ -53,6 +54,18 @@ namespace TalriLor.Author2.WordAddIn
                     throw new System.NotSupportedException();
                 }
                 _ThisAddIn = value;
+            }
+        }
+
+        internal static ThisRibbonCollection Ribbons
+        {
+            get
+            {
+                if (_ThisRibbonCollection == null)
+                {
+                    _ThisRibbonCollection = new ThisRibbonCollection(_factory.GetRibbonFactory());
+                }
+                return _ThisRibbonCollection;
             }
         }
 

@@ -33,7 +33,22 @@ namespace TalriLor.Author2.WordAddIn
             Application.DocumentChange += () => ManagedExceptionWrapper.Wrap(state.RaiseDocumentChange);
             Application.DocumentBeforeClose += (Document document, ref bool cancel) => ManagedExceptionWrapper.Wrap(() => state.RaiseDocumentBeforeClose(document));
 
+            state.LoginStateChanged += ShowLoginState;
+            ShowLoginState(this, EventArgs.Empty);
+
             Log.InfoFormat("Add-in {0} started in Word {1}", StaticFunctions.GetVersionString(), Application.Version);
+        }
+
+        /// <summary>
+        /// Log in is offered while signed out; Log out, with the user's name, while signed in.
+        /// </summary>
+        private void ShowLoginState(object sender, EventArgs e)
+        {
+            var state = ServiceLocator.AddInState;
+            var ribbon = Globals.Ribbons.Ribbon;
+            ribbon.LoginButton.Visible = !state.IsLoggedIn;
+            ribbon.LogoutButton.Visible = state.IsLoggedIn;
+            ribbon.LogoutButton.Label = string.Format("Log out ({0})", state.UserDisplayName);
         }
 
         private void ThisAddIn_Shutdown(object sender, EventArgs e)

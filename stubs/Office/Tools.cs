@@ -22,8 +22,8 @@ namespace Microsoft.Office.Tools
     {
         int Count { get; }
         CustomTaskPane this[int index] { get; }
-        /// <summary>The pane belongs to the active window and starts hidden.</summary>
-        CustomTaskPane Add(System.Windows.Forms.UserControl control, string title);
+        /// <summary>The pane belongs to the given document window and starts hidden.</summary>
+        CustomTaskPane Add(System.Windows.Forms.UserControl control, string title, object window);
         bool Remove(CustomTaskPane customTaskPane);
     }
 

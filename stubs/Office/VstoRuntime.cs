@@ -150,9 +150,9 @@ namespace OfficeStandIn
         public CustomTaskPane this[int index] => panes[index];
         public bool Remove(CustomTaskPane customTaskPane) => panes.Remove(customTaskPane);
 
-        public CustomTaskPane Add(UserControl control, string title)
+        public CustomTaskPane Add(UserControl control, string title, object window)
         {
-            var pane = new StandInTaskPane((WordWindow)application.ActiveWindow, control, title);
+            var pane = new StandInTaskPane((WordWindow)window, control, title);
             panes.Add(pane);
             return pane;
         }

@@ -36,6 +36,15 @@ namespace TalriLor.Tests.AddIn
             Word.CloseDocument(document);
         }
 
+        /// <summary>
+        /// Runs a call as the add-in's background workers do, off the thread that holds the
+        /// dialogs (the sign-in library's replies would wait for that thread).
+        /// </summary>
+        private static T Background<T>(Func<T> call)
+        {
+            return System.Threading.Tasks.Task.Run(call).Result;
+        }
+
         private static string Download(Token token, int templateId)
         {
             using (var client = new HttpClient())
@@ -103,13 +112,13 @@ namespace TalriLor.Tests.AddIn
         {
             var old = state.Token;
 
-            var refreshed = new AuthClient().RefreshToken(old);
+            var refreshed = Background(() => new AuthClient().RefreshToken(old));
 
             Assert.True(refreshed.IsSuccessful);
             Assert.NotEqual(old.AccessToken, refreshed.Data.AccessToken);
             Assert.True(new WebApiRestClient().Schema(SchemaRequest.Create(refreshed.Data)).IsSuccessful);
             // The refresh token is used up.
-            Assert.Null(new AuthClient().RefreshToken(old).Data.AccessToken);
+            Assert.Null(Background(() => new AuthClient().RefreshToken(old)).Data.AccessToken);
         }
 
         [Fact]
@@ -134,7 +143,7 @@ namespace TalriLor.Tests.AddIn
             var client = new WebApiRestClient();
             var expired = new Token { AccessToken = "expired", RefreshToken = state.Token.RefreshToken };
 
-            Assert.True(client.Schema(SchemaRequest.Create(expired)).IsSuccessful);
+            Assert.True(Background(() => client.Schema(SchemaRequest.Create(expired))).IsSuccessful);
             Assert.NotEqual("expired", state.Token.AccessToken);
 
             var authClient = ServiceLocator.AuthClient;
@@ -144,7 +153,7 @@ namespace TalriLor.Tests.AddIn
             state.LoginStateChanged += handler;
             try
             {
-                var response = client.Schema(SchemaRequest.Create(expired));
+                var response = Background(() => client.Schema(SchemaRequest.Create(expired)));
                 Assert.False(response.IsSuccessful);
                 Assert.StartsWith("Your session has expired", response.Message);
                 Assert.False(state.IsLoggedIn);
@@ -174,8 +183,8 @@ namespace TalriLor.Tests.AddIn
             schemas.ClearCachedSchema();
             formats.ClearCachedFormats();
 
-            state.DoCommand(new WarmCacheCommand());
-            WaitUntil(() => schemas.GetSchema(true) != null && formats.GetFormats(true).Count > 0);
+            Assert.NotNull(schemas.GetSchema());
+            Assert.Equal(3, formats.GetFormats().Count);
             state.IsLoggedIn = false;
 
             Assert.NotNull(schemas.GetSchema());

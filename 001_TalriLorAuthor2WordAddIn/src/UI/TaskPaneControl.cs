@@ -1,7 +1,11 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
+using Microsoft.Office.Interop.Word;
 using TalriLor.Author2.WordAddIn.API;
 using TalriLor.Author2.WordAddIn.API.Commands;
+using TalriLor.Author2.WordAddIn.Model;
 using TalriLor.Author2.WordAddIn.UI.PropertyEditor;
 
 namespace TalriLor.Author2.WordAddIn.UI
@@ -11,12 +15,30 @@ namespace TalriLor.Author2.WordAddIn.UI
     /// </summary>
     public partial class TaskPaneControl : UserControl, ITaskPaneView
     {
+        private readonly Document document;
+        private readonly PropertyEditorControl propertyEditor = new PropertyEditorControl { Dock = DockStyle.Fill };
+        private readonly Button applyButton = new Button { Name = "ApplyButton", Text = "Apply", Dock = DockStyle.Bottom };
+
         /// <summary>
         /// The tag of the control whose properties the editor shows; null when none is shown.
         /// </summary>
         private string tag;
 
-        public IPropertyEditor PropertyEditor { get; private set; }
+        public TaskPaneControl(Document document)
+        {
+            this.document = document;
+            Controls.Add(propertyEditor);
+            Controls.Add(applyButton);
+            new PropertyEditorPresenter(propertyEditor);
+            applyButton.Click += (sender, e) => ManagedExceptionWrapper.Wrap(() => SaveRequested?.Invoke(this, e));
+            SaveRequested += (sender, e) => SaveChanges();
+            ServiceLocator.AddInState.ContentControlSelect += OnContentControlSelect;
+        }
+
+        public IPropertyEditor PropertyEditor
+        {
+            get { return propertyEditor; }
+        }
 
         public event EventHandler SaveRequested;
 
@@ -33,7 +55,87 @@ namespace TalriLor.Author2.WordAddIn.UI
             var changes = PropertyEditor.GetChangesAndCommit();
             if (changes.HasChanges)
             {
-                ServiceLocator.AddInState.DoCommand(new UpdateDocumentConstructCommand(tag, changes.Metadata));
+                var keys = ControlMetadata(tag);
+                foreach (var change in changes.Metadata)
+                {
+                    keys[change.Key] = change.Value;
+                }
+                ServiceLocator.AddInState.DoCommand(new UpdateDocumentConstructCommand(tag, keys));
+            }
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                ServiceLocator.AddInState.ContentControlSelect -= OnContentControlSelect;
+            }
+            base.Dispose(disposing);
+        }
+
+        /// <summary>
+        /// The control's keys without their "tag:" prefix, e.g. "name", "type", "expr".
+        /// </summary>
+        private Dictionary<string, string> ControlMetadata(string controlTag)
+        {
+            var prefix = controlTag + ":";
+            return ServiceLocator.AddInState.MetaData[document].Where(p => p.Key.StartsWith(prefix))
+                .ToDictionary(p => p.Key.Substring(prefix.Length), p => p.Value);
+        }
+
+        /// <summary>
+        /// Shows the editors that fit the selected control's type.
+        /// </summary>
+        private void OnContentControlSelect(ContentControl contentControl)
+        {
+            var state = ServiceLocator.AddInState;
+            if (state.GetActiveDocument() != document)
+            {
+                return;
+            }
+
+            propertyEditor.ClearPropertyEditor();
+            tag = null;
+            if (contentControl == null || !state.MetaData.ContainsKey(document) || !state.MetaData[document].ContainsKey(StaticFunctions.GetMetaDataKey(contentControl.Tag, Constants.KEY_TYPE)))
+            {
+                return;
+            }
+
+            tag = contentControl.Tag;
+            var metadata = ControlMetadata(tag);
+            Func<string, string> value = key => metadata.ContainsKey(key) ? metadata[key] : string.Empty;
+            var type = metadata[Constants.KEY_TYPE];
+            propertyEditor.SetControlType(type);
+            propertyEditor.AddTextPropertyEditor(Constants.KEY_NAME, "Name", value(Constants.KEY_NAME));
+            switch (type)
+            {
+                case Constants.TYPE_VALUE:
+                    propertyEditor.AddExpressionPropertyPicker(Constants.KEY_EXPR, "Expression", value(Constants.KEY_EXPR));
+                    propertyEditor.AddFormatsPropertyEditor(Constants.KEY_FORMAT, "Format");
+                    var format = propertyEditor.GetEditor(Constants.KEY_FORMAT) as IFormatPropertyEditorItem;
+                    format.PropertyValue = value(Constants.KEY_FORMAT);
+                    format.SetDatasource(new API.Impl.Formats().GetFormats(ServiceLocator.FormatsProvider.GetFormats(true), null));
+                    break;
+                case Constants.TYPE_IMAGE:
+                    propertyEditor.AddExpressionPropertyPicker(Constants.KEY_EXPR, "Expression", value(Constants.KEY_EXPR));
+                    break;
+                case Constants.TYPE_CONDITION:
+                    propertyEditor.AddExpressionPropertyEditor(Constants.KEY_EXPR, "Expression", value(Constants.KEY_EXPR), false, false, false, null, null);
+                    break;
+                case Constants.TYPE_SELECTPROMPT:
+                    propertyEditor.AddTextPropertyEditor(Constants.KEY_PROMPT, "Prompt", value(Constants.KEY_PROMPT));
+                    propertyEditor.AddExpressionPropertyEditor(Constants.KEY_EXPR, "Expression", value(Constants.KEY_EXPR), true, false, false, null, null);
+                    break;
+                case Constants.TYPE_CONDITIONPROMPT:
+                    propertyEditor.AddTextPropertyEditor(Constants.KEY_PROMPT, "Prompt", value(Constants.KEY_PROMPT));
+                    break;
+                case Constants.TYPE_REPEATER:
+                case Constants.TYPE_GROUPREPEATER:
+                    propertyEditor.AddDialogEditorButton("repeater", "Edit repeater...", new InsertRepeaterCommand { RepeaterModel = RepeaterModel.FromMetadata(tag, state.MetaData[document]) });
+                    break;
+                case Constants.TYPE_CHART:
+                    propertyEditor.AddDialogEditorButton("chart", "Edit chart...", new InsertChartCommand { ChartModel = ChartModel.FromMetadata(tag, state.MetaData[document]) });
+                    break;
             }
         }
     }

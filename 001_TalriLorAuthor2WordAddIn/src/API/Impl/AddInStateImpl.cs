@@ -141,6 +141,11 @@ namespace TalriLor.Author2.WordAddIn.API.Impl
           Log.InfoFormat("Loaded the metadata of template \"{0}\" ({1} entries)", md.ContainsKey(Constants.MKEY_TPLNAME) ? md[Constants.MKEY_TPLNAME] : "", md.Count);
         }
 
+        if (metaData.ContainsKey(document) && !taskPanes.ContainsKey(document))
+        {
+          taskPanes.Add(document, Globals.ThisAddIn.CustomTaskPanes.Add(new UI.TaskPaneControl(document), "Template properties", document.ActiveWindow));
+        }
+
         document.ContentControlOnEnter -= OnContentControlEnter;
         document.ContentControlOnEnter += OnContentControlEnter;
         document.ContentControlOnExit -= OnContentControlExit;
@@ -192,6 +197,14 @@ namespace TalriLor.Author2.WordAddIn.API.Impl
 
     public void RaiseDocumentBeforeClose(Document document)
     {
+      if (taskPanes.ContainsKey(document))
+      {
+        Globals.ThisAddIn.CustomTaskPanes.Remove(taskPanes[document]);
+        taskPanes[document].Control.Dispose();
+        taskPanes.Remove(document);
+      }
+
+
       if (DocumentBeforeClose != null)
       {
         DocumentBeforeClose(this, null);
