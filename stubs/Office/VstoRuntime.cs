@@ -73,7 +73,7 @@ namespace OfficeStandIn
     {
         internal StandInApplicationFactory(WordApplication application)
         {
-            TaskPanes = new StandInTaskPaneCollection(application);
+            TaskPanes = new StandInTaskPaneCollection();
         }
 
         internal StandInRibbonFactory RibbonFactory { get; } = new StandInRibbonFactory();
@@ -138,13 +138,7 @@ namespace OfficeStandIn
 
     internal sealed class StandInTaskPaneCollection : CustomTaskPaneCollection
     {
-        private readonly WordApplication application;
         private readonly List<CustomTaskPane> panes = new List<CustomTaskPane>();
-
-        internal StandInTaskPaneCollection(WordApplication application)
-        {
-            this.application = application;
-        }
 
         public int Count => panes.Count;
         public CustomTaskPane this[int index] => panes[index];
@@ -161,7 +155,6 @@ namespace OfficeStandIn
     public sealed class StandInTaskPane : CustomTaskPane
     {
         private readonly WordWindow window;
-        private bool visible;
 
         internal StandInTaskPane(WordWindow window, UserControl control, string title)
         {
@@ -184,19 +177,6 @@ namespace OfficeStandIn
         public UserControl Control { get; }
         public string Title { get; }
 
-        public bool Visible
-        {
-            get => visible;
-            set
-            {
-                if (visible == value)
-                    return;
-                visible = value;
-                VisibleChanged?.Invoke(this, EventArgs.Empty);
-            }
-        }
-
-        /// <summary>For the host, which shows or hides the pane's control.</summary>
-        public event EventHandler VisibleChanged;
+        public bool Visible { get; set; }
     }
 }

@@ -41,9 +41,6 @@ namespace OfficeStandIn
             remove { newDocument -= value; }
         }
 
-        /// <summary>Every open document, hidden ones too, in the order they were opened.</summary>
-        public IReadOnlyList<Document> OpenDocuments => documents.ToArray<Document>();
-
         /// <summary>The active document's window, null when no document is open.</summary>
         public Window ActiveWindow => active?.ActiveWindow;
 
