@@ -45,6 +45,31 @@ namespace TalriLor.Tests.AddIn
             return System.Threading.Tasks.Task.Run(call).Result;
         }
 
+        /// <summary>
+        /// Runs a call as a dialog's button does: on a thread whose synchronization context is
+        /// WinForms', within a time limit.
+        /// </summary>
+        private static T OnAUiThread<T>(Func<T> call)
+        {
+            var result = new System.Threading.Tasks.TaskCompletionSource<T>();
+            var thread = new System.Threading.Thread(() =>
+            {
+                System.Threading.SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+                try
+                {
+                    result.SetResult(call());
+                }
+                catch (Exception ex)
+                {
+                    result.SetException(ex);
+                }
+            }) { IsBackground = true };
+            thread.SetApartmentState(System.Threading.ApartmentState.STA);
+            thread.Start();
+            Assert.True(thread.Join(TimeSpan.FromSeconds(20)), "The call did not complete");
+            return result.Task.Result;
+        }
+
         private static string Download(Token token, int templateId)
         {
             using (var client = new HttpClient())
@@ -143,7 +168,7 @@ namespace TalriLor.Tests.AddIn
             var client = new WebApiRestClient();
             var expired = new Token { AccessToken = "expired", RefreshToken = state.Token.RefreshToken };
 
-            Assert.True(Background(() => client.Schema(SchemaRequest.Create(expired))).IsSuccessful);
+            Assert.True(OnAUiThread(() => client.Schema(SchemaRequest.Create(expired))).IsSuccessful);
             Assert.NotEqual("expired", state.Token.AccessToken);
 
             var authClient = ServiceLocator.AuthClient;

@@ -1,6 +1,7 @@
 namespace TalriLor.Author2.WordAddIn.API.Impl
 {
   using System;
+  using System.Threading.Tasks;
   using IdentityModel.Client;
   using IdentityModel.OidcClient;
   using TalriLor.Author2.WordAddIn.API;
@@ -48,9 +49,10 @@ namespace TalriLor.Author2.WordAddIn.API.Impl
     /// <returns>Returns a response holding the new access and refresh tokens.</returns>
     public Response<Token> RefreshToken(Token token)
     {
-      // Blocks on the async refresh; the result is copied into the response without checking for
-      // an error.
-      var result = clientFactory().RefreshTokenAsync(token.RefreshToken).Result;
+      // Blocks on the async refresh, run off the caller's synchronization context so that its
+      // continuations don't wait for a blocked UI thread; the result is copied into the response
+      // without checking for an error.
+      var result = Task.Run(() => clientFactory().RefreshTokenAsync(token.RefreshToken)).Result;
 
       if (result == null)
       {
