@@ -41,6 +41,46 @@ namespace TalriLor.Tests.AddIn
         }
 
         [Fact]
+        public void ARepeaterEditedInThePaneIsChangedInPlace()
+        {
+            var document = OpenTemplateCopy();
+            var path = document.FullName;
+            var controls = document.ContentControls.Cast<ContentControl>().Count();
+            Word.EnterContentControl(Control(document, "c0000002"));
+            var pane = Pane(document);
+
+            pane.Find<Control>("name").Find<TextBox>("ValueTextBox").Text = "PoliciesX";
+            WithDialog<ExpressionEditorForm>(() => pane.Find<Control>("expr").Find<Button>("PickButton").PerformClick(), editor =>
+            {
+                WithDialog<SortEditorForm>(() => editor.Find<Button>("SortButton").PerformClick(), sort =>
+                {
+                    sort.Find<Button>("AddSortButton").PerformClick();
+                    sort.Find<DataGridView>("SortGridView").Rows[0].Cells["ExpressionColumn"].Value = "Premium";
+                    sort.Find<Button>("OkButton").PerformClick();
+                });
+                WithDialog<GroupEditorForm>(() => editor.Find<Button>("GroupButton").PerformClick(), group =>
+                {
+                    group.Find<TextBox>("GroupByTextBox").Text = "Provider";
+                    group.Find<Button>("OkButton").PerformClick();
+                });
+                editor.Find<Button>("UpdateButton").PerformClick();
+            });
+            pane.Find<Button>("ApplyButton").PerformClick();
+            Assert.True(Word.SaveDocument(document));
+            Word.CloseDocument(document);
+
+            var reopened = Word.OpenDocument(path);
+            var metadata = ServiceLocator.AddInState.MetaData[reopened];
+            Assert.Equal(controls, reopened.ContentControls.Cast<ContentControl>().Count());
+            Assert.Equal("PoliciesX", metadata["c0000002:name"]);
+            Assert.Equal("group-repeater", metadata["c0000002:type"]);
+            Assert.Equal("/FactFind/Policies/Policy", metadata["c0000002:expr"]);
+            Assert.Equal("Provider", metadata["c0000002:groupby"]);
+            Assert.Equal("Premium", metadata["c0000002:sort.expr.0"]);
+            Word.CloseDocument(reopened);
+        }
+
+        [Fact]
         public void ThePaneShowsTheEditorsOfTheSelectedControlsType()
         {
             var document = OpenTemplateCopy();
@@ -50,9 +90,6 @@ namespace TalriLor.Tests.AddIn
             Assert.Equal("/FactFind/Client/FirstName", editor.GetEditor("expr").PropertyValue);
             Assert.IsAssignableFrom<IFormatPropertyEditorItem>(editor.GetEditor("fmt"));
 
-            Word.EnterContentControl(Control(document, "c0000002"));
-            Assert.IsType<NullPropertyEditor>(editor.GetEditor("expr"));
-            Assert.NotNull(editor.Controls.Find("repeater", false).SingleOrDefault());
 
             Word.EnterContentControl(Control(document, "c0000004"));
             Assert.IsAssignableFrom<IExpressionPropertyEditorItem>(editor.GetEditor("expr"));

@@ -24,6 +24,12 @@ namespace TalriLor.Author2.WordAddIn.UI
         /// </summary>
         private string tag;
 
+        /// <summary>
+        /// The model of the selected repeater, which its sort and group dialogs edit; null when
+        /// another control is shown.
+        /// </summary>
+        private RepeaterModel repeater;
+
         public TaskPaneControl(Document document)
         {
             this.document = document;
@@ -53,13 +59,24 @@ namespace TalriLor.Author2.WordAddIn.UI
             }
 
             var changes = PropertyEditor.GetChangesAndCommit();
-            if (changes.HasChanges)
+            var hasChanges = changes.HasChanges;
+            var keys = ControlMetadata(tag);
+            foreach (var change in changes.Metadata)
             {
-                var keys = ControlMetadata(tag);
-                foreach (var change in changes.Metadata)
-                {
-                    keys[change.Key] = change.Value;
-                }
+                keys[change.Key] = change.Value;
+            }
+            if (repeater != null)
+            {
+                // The sort and group dialogs change the model rather than an editor, so the model's
+                // keys (its type follows the grouping) are compared with the control's.
+                repeater.Name = keys[Constants.KEY_NAME];
+                repeater.Expression = keys[Constants.KEY_EXPR];
+                var repeaterKeys = repeater.ToMetadata();
+                hasChanges |= repeaterKeys.Count != keys.Count || repeaterKeys.Except(keys).Any();
+                keys = repeaterKeys;
+            }
+            if (hasChanges)
+            {
                 ServiceLocator.AddInState.DoCommand(new UpdateDocumentConstructCommand(tag, keys));
             }
         }
@@ -96,6 +113,7 @@ namespace TalriLor.Author2.WordAddIn.UI
 
             propertyEditor.ClearPropertyEditor();
             tag = null;
+            repeater = null;
             if (contentControl == null || !state.MetaData.ContainsKey(document) || !state.MetaData[document].ContainsKey(StaticFunctions.GetMetaDataKey(contentControl.Tag, Constants.KEY_TYPE)))
             {
                 return;
@@ -131,7 +149,8 @@ namespace TalriLor.Author2.WordAddIn.UI
                     break;
                 case Constants.TYPE_REPEATER:
                 case Constants.TYPE_GROUPREPEATER:
-                    propertyEditor.AddDialogEditorButton("repeater", "Edit repeater...", new InsertRepeaterCommand { RepeaterModel = RepeaterModel.FromMetadata(tag, state.MetaData[document]) });
+                    repeater = RepeaterModel.FromMetadata(tag, state.MetaData[document]);
+                    propertyEditor.AddExpressionPropertyEditor(Constants.KEY_EXPR, "Expression", value(Constants.KEY_EXPR), true, true, true, repeater, repeater);
                     break;
                 case Constants.TYPE_CHART:
                     propertyEditor.AddDialogEditorButton("chart", "Edit chart...", new InsertChartCommand { ChartModel = ChartModel.FromMetadata(tag, state.MetaData[document]) });
