@@ -153,8 +153,17 @@ namespace OfficeStandIn
             Type = type;
         }
 
+        private string tag = "";
+
         internal Container Parent { get; }
-        public string Tag { get; set; } = "";
+
+        /// <summary>As in Word, a control of a closed document can no longer be read.</summary>
+        public string Tag
+        {
+            get { return Document.DocumentWindow.Closed ? throw new COMException("The object has been deleted.") : tag; }
+            set { tag = value; }
+        }
+
         public string Title { get; set; } = "";
         public bool LockContents { get; set; }
         public WdContentControlType Type { get; }
