@@ -60,6 +60,9 @@ namespace TalriLor.Tests.AddIn
             var document = OpenTemplateCopy();
             var state = ServiceLocator.AddInState;
             Word.LeaveContentControl(document);
+            var errors = -1;
+            string reopened = null;
+            var removable = false;
 
             WithDialog<InsertRepeaterForm>(() => state.DoCommand(new InsertRepeaterCommand()), form =>
             {
@@ -72,6 +75,13 @@ namespace TalriLor.Tests.AddIn
                     grid.Rows[0].Cells["ExpressionColumn"].Value = "Premium";
                     sort.Find<Button>("OkButton").PerformClick();
                 });
+                // Reopened, the sort editor shows its row, with no error.
+                errors = ClosingMessageBoxes(() => WithDialog<SortEditorForm>(() => form.Find<Button>("SortButton").PerformClick(), sort =>
+                {
+                    reopened = (string)sort.Find<DataGridView>("SortGridView").Rows[0].Cells["ExpressionColumn"].Value;
+                    removable = sort.Find<Button>("RemoveSortButton").Enabled;
+                    sort.Find<Button>("OkButton").PerformClick();
+                }));
                 WithDialog<GroupEditorForm>(() => form.Find<Button>("GroupButton").PerformClick(), group =>
                 {
                     group.Find<TextBox>("GroupByTextBox").Text = "Provider";
@@ -86,6 +96,9 @@ namespace TalriLor.Tests.AddIn
             Assert.Equal("/FactFind/Policies/Policy", metadata[repeater.Tag + ":expr"]);
             Assert.Equal("Provider", metadata[repeater.Tag + ":groupby"]);
             Assert.Equal("Premium", metadata[repeater.Tag + ":sort.expr.0"]);
+            Assert.Equal(0, errors);
+            Assert.Equal("Premium", reopened);
+            Assert.True(removable);
             Word.CloseDocument(document);
         }
 

@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using System.Linq;
 using System.Windows.Forms;
 using TalriLor.Author2.WordAddIn.API;
 using TalriLor.Author2.WordAddIn.Model;
@@ -52,6 +53,10 @@ namespace TalriLor.Author2.WordAddIn.UI
             chartModelBindingSource.DataSource = model;
             // Mono does not resolve the series member again when the model source changes.
             seriesDefinitionsBindingSource.DataMember = "SeriesDefinitions";
+            // Nor do its bindings show a change made to the model, such as a picked expression: the
+            // bindings of the changed property read it again.
+            model.PropertyChanged += (sender, e) => ReadValues(chartModelBindingSource, e.PropertyName);
+            model.SeriesDefinitions.ListChanged += (sender, e) => ReadValues(seriesDefinitionsBindingSource, e.PropertyDescriptor?.Name);
             ChartTypeComboBox.DataSource = model.SupportedChartTypes;
 
             // The title and button text both follow model.Inserted, so the same form serves for
@@ -85,6 +90,14 @@ namespace TalriLor.Author2.WordAddIn.UI
         /// Null when the series list is empty or the current item is not a SeriesDefinition.
         /// </summary>
         public SeriesDefinition SelectedSeries { get { return seriesDefinitionsBindingSource.Current as SeriesDefinition; } }
+
+        private static void ReadValues(BindingSource source, string propertyName)
+        {
+            foreach (var binding in source.CurrencyManager.Bindings.Cast<Binding>().Where(b => b.BindingMemberInfo.BindingField == propertyName))
+            {
+                binding.ReadValue();
+            }
+        }
 
         /// <summary>
         /// Swaps the options panel for the given axis type; clearing first keeps only one options

@@ -38,11 +38,12 @@ namespace TalriLor.Author2.WordAddIn.UI
         public event EventHandler OkClick;
 
         /// <summary>
-        /// The sort of the grid's current row, or null when the grid is empty.
+        /// The sort of the grid's current row, or null when the grid is empty. While a list is
+        /// being bound, Mono's binding source has rows but no position yet.
         /// </summary>
         public SortDefinition SelectedSort
         {
-            get { return this.SortBindingSource.Current as SortDefinition; }
+            get { return this.SortBindingSource.Position < 0 ? null : this.SortBindingSource.Current as SortDefinition; }
         }
 
         #endregion
