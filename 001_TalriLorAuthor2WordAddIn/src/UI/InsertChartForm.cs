@@ -91,6 +91,9 @@ namespace TalriLor.Author2.WordAddIn.UI
         /// </summary>
         public SeriesDefinition SelectedSeries { get { return seriesDefinitionsBindingSource.Current as SeriesDefinition; } }
 
+        /// <summary>
+        /// Pushes the property's current value into each control bound to it through the source.
+        /// </summary>
         private static void ReadValues(BindingSource source, string propertyName)
         {
             foreach (var binding in source.CurrencyManager.Bindings.Cast<Binding>().Where(b => b.BindingMemberInfo.BindingField == propertyName))
