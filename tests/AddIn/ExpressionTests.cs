@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
+using System.Xml;
 using TalriLor.Author2.WordAddIn.API.Expression;
 using TalriLor.Author2.WordAddIn.API.Impl;
 using Xunit;
@@ -33,6 +34,15 @@ namespace TalriLor.Tests.AddIn
             Assert.True(premium.IsLeaf);
             Assert.Equal("FactFind", Assert.Single(collections).Text);
             Assert.Equal("PlanLetter", Assert.Single(provider.GetSchemaTree("PlanLetter", ViewType.Leaf, true)).Text);
+
+            // A schema may bind the XML Schema namespace to another prefix.
+            var schema = new XmlDocument();
+            schema.LoadXml("<xsd:schema xmlns:xsd='http://www.w3.org/2001/XMLSchema'><xsd:element name='Root'><xsd:complexType><xsd:sequence>"
+                + "<xsd:element name='Items'><xsd:complexType><xsd:sequence maxOccurs='unbounded'><xsd:element name='Item' type='ItemType'/></xsd:sequence></xsd:complexType></xsd:element>"
+                + "</xsd:sequence></xsd:complexType></xsd:element><xsd:complexType name='ItemType'><xsd:sequence><xsd:element name='Premium' type='xsd:decimal'/></xsd:sequence></xsd:complexType></xsd:schema>");
+            var items = Child(Assert.Single(new NodeAdapter().GetNodes(schema)), "Items");
+            Assert.True(items.IsCollection);
+            Assert.Equal("xs:decimal", Child(Child(items, "Item"), "Premium").Datatype);
         }
 
         [Fact]

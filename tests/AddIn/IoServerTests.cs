@@ -108,6 +108,16 @@ namespace TalriLor.Tests.AddIn
         [Fact]
         public void ASnippetInsertedAsAReferenceNamesTheTemplate()
         {
+            // The category changes again while the templates of the first are still being fetched.
+            WithDialog<InsertSnippetForm>(() => state.DoCommand(new InsertSnippetCommand()), form =>
+            {
+                var categories = form.Find<ComboBox>("CategoriesComboBox");
+                WaitUntil(() => categories.Items.Count > 0);
+                var category = (Category)categories.Items[0];
+                categories.DataSource = new[] { category, new Category { Id = 99, Name = "Empty" } };
+                categories.SelectedIndex = 1;
+                form.Close();
+            });
             InsertSnippet("Reference");
 
             var snippet = document.ContentControls.Cast<ContentControl>().Last();
@@ -130,6 +140,10 @@ namespace TalriLor.Tests.AddIn
             Assert.Same(added[0], added[1].ParentContentControl);
             Assert.Equal("/FactFind/Policies/Policy", metadata[added[0].Tag + ":expr"]);
             Assert.DoesNotContain(metadata.Keys, k => k.StartsWith("s000"));
+
+            // A template that can't be downloaded is reported and adds nothing.
+            Assert.Equal(1, ClosingMessageBoxes(() => state.DoCommand(EmbedDocumentCommand.Create(99))));
+            Assert.Equal(before.Count + added.Count, document.ContentControls.Cast<ContentControl>().Count());
         }
 
         [Fact]
@@ -143,7 +157,7 @@ namespace TalriLor.Tests.AddIn
             Assert.NotEqual(old.AccessToken, refreshed.Data.AccessToken);
             Assert.True(new WebApiRestClient().Schema(SchemaRequest.Create(refreshed.Data)).IsSuccessful);
             // The refresh token is used up.
-            Assert.Null(Background(() => new AuthClient().RefreshToken(old)).Data.AccessToken);
+            Assert.False(Background(() => new AuthClient().RefreshToken(old)).IsSuccessful);
         }
 
         [Fact]
@@ -170,6 +184,12 @@ namespace TalriLor.Tests.AddIn
 
             Assert.True(OnAUiThread(() => client.Schema(SchemaRequest.Create(expired))).IsSuccessful);
             Assert.NotEqual("expired", state.Token.AccessToken);
+
+            // Its refresh token is used up now, so a second renewal is refused and signs the user out.
+            var refused = Background(() => client.Schema(SchemaRequest.Create(expired)));
+            Assert.StartsWith("Your session has expired", refused.Message);
+            Assert.False(state.IsLoggedIn);
+            state.IsLoggedIn = true;
 
             var authClient = ServiceLocator.AuthClient;
             ServiceLocator.AuthClient = new RejectedRefresh();

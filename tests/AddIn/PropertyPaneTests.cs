@@ -48,6 +48,7 @@ namespace TalriLor.Tests.AddIn
             var controls = document.ContentControls.Cast<ContentControl>().Count();
             Word.EnterContentControl(Control(document, "c0000002"));
             var pane = Pane(document);
+            var blanks = -1;
 
             pane.Find<Control>("name").Find<TextBox>("ValueTextBox").Text = "PoliciesX";
             WithDialog<ExpressionEditorForm>(() => pane.Find<Control>("expr").Find<Button>("PickButton").PerformClick(), editor =>
@@ -63,9 +64,16 @@ namespace TalriLor.Tests.AddIn
                     group.Find<TextBox>("GroupByTextBox").Text = "Provider";
                     group.Find<Button>("OkButton").PerformClick();
                 });
+                // Blanks are no expression: the editor says so and stays open.
+                var expression = editor.Find<TextBox>("ExpressionTextBox");
+                var given = expression.Text;
+                expression.Text = "  ";
+                blanks = ClosingMessageBoxes(() => editor.Find<Button>("UpdateButton").PerformClick());
+                expression.Text = given;
                 editor.Find<Button>("UpdateButton").PerformClick();
             });
             pane.Find<Button>("ApplyButton").PerformClick();
+            Assert.Equal(0, blanks);
             Assert.True(Word.SaveDocument(document));
             Word.CloseDocument(document);
 

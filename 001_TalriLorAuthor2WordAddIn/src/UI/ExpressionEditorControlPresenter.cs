@@ -27,8 +27,10 @@ namespace TalriLor.Author2.WordAddIn.UI
             // closes.
             var model = this.view.GroupModel ?? new Model.GroupModel();
             model.Expression = this.view.Expression;
-            var groupForm = new GroupEditorForm(model);
-            groupForm.ShowDialog();
+            using (var groupForm = new GroupEditorForm(model))
+            {
+                groupForm.ShowDialog();
+            }
         }
 
         private void view_ExpressionUpdated(object sender, EventArgs e)
@@ -43,8 +45,10 @@ namespace TalriLor.Author2.WordAddIn.UI
         {
             var model = this.view.SortModel ?? new Model.SortModel();
             model.Expression = this.view.Expression;
-            var sortAspect = new SortEditorForm(model);
-            sortAspect.ShowDialog();
+            using (var sortAspect = new SortEditorForm(model))
+            {
+                sortAspect.ShowDialog();
+            }
         }
 
         /// <summary>
@@ -54,8 +58,8 @@ namespace TalriLor.Author2.WordAddIn.UI
         /// </summary>
         private void view_ShortCutClicked(object sender, string data)
         {
-            // Any keyword beginning with "Field" opens the picker instead of inserting text.
-            if (data.StartsWith("Field"))
+            // The "Field..." button opens the picker instead of inserting text.
+            if (data == "Field...")
             {
                 this.DoField();
                 return;
@@ -94,21 +98,22 @@ namespace TalriLor.Author2.WordAddIn.UI
 
         private void DoField()
         {
-            var expressionPicker = new ExpressionPickerForm(
-                this.view.FilterForCollections ? ViewType.Collection : ViewType.Leaf, this.view.Insert, null);
-            expressionPicker.ShowDialog();
-
-            var expression = expressionPicker.Expression;
-            // A cancelled or empty pick leaves the expression and element name unchanged.
-            if (string.IsNullOrWhiteSpace(expression))
+            using (var expressionPicker = new ExpressionPickerForm(
+                this.view.FilterForCollections ? ViewType.Collection : ViewType.Leaf, this.view.Insert, null))
             {
-                return;
-            }
+                expressionPicker.ShowDialog();
 
-            this.view.ElementName = expressionPicker.ElementName;
-            // The picked field path is inserted like a keyword; a path starting with "Field" would
-            // reopen the picker.
-            this.view_ShortCutClicked(this, expression);
+                var expression = expressionPicker.Expression;
+                // A cancelled or empty pick leaves the expression and element name unchanged.
+                if (string.IsNullOrWhiteSpace(expression))
+                {
+                    return;
+                }
+
+                this.view.ElementName = expressionPicker.ElementName;
+                // The picked field path is inserted like a keyword.
+                this.view_ShortCutClicked(this, expression);
+            }
         }
     }
 }

@@ -64,14 +64,14 @@ namespace TalriLor.Author2.WordAddIn.UI
         }
 
         /// <summary>
-        /// A null or empty expression is invalid; whitespace-only text passes. This only ever sets
+        /// A null, empty or whitespace-only expression is invalid. This only ever sets
         /// the error, so a valid result leaves the provider as it was.
         /// </summary>
         public bool IsValid()
         {
             var valid = true;
 
-            if (string.IsNullOrEmpty(MainExpressionEditor.Expression))
+            if (string.IsNullOrWhiteSpace(MainExpressionEditor.Expression))
             {
                 errorProvider.SetError(MainExpressionEditor, "Please provide an expression");
                 valid = false;

@@ -33,12 +33,14 @@ namespace TalriLor.Author2.WordAddIn.UI
         /// </summary>
         private void view_GroupExpressionPick(object sender, EventArgs e)
         {
-            var expressionPicker = new ExpressionPickerForm(ViewType.Leaf, new ControlContext { ParentExpression = this.model.Expression }, null);
-            expressionPicker.ShowDialog();
-
-            if (!string.IsNullOrWhiteSpace(expressionPicker.Expression))
+            using (var expressionPicker = new ExpressionPickerForm(ViewType.Leaf, new ControlContext { ParentExpression = this.model.Expression }, null))
             {
-                this.model.GroupByExpression = expressionPicker.Expression;
+                expressionPicker.ShowDialog();
+
+                if (!string.IsNullOrWhiteSpace(expressionPicker.Expression))
+                {
+                    this.model.GroupByExpression = expressionPicker.Expression;
+                }
             }
         }
 

@@ -102,22 +102,26 @@ namespace TalriLor.Author2.WordAddIn.UI
         {
             // Series expressions are collections scoped under the category expression, and no type
             // filter is applied.
-            var expressionPickerForm = new ExpressionPickerForm(Expression.ViewType.Collection, new ControlContext { ParentExpression = model.CategoryExpression }, null);
-            expressionPickerForm.ShowDialog();
-            // A closed or cancelled picker leaves Expression blank, so the current value is kept.
-            if (!String.IsNullOrWhiteSpace(expressionPickerForm.Expression))
+            using (var expressionPickerForm = new ExpressionPickerForm(Expression.ViewType.Collection, new ControlContext { ParentExpression = model.CategoryExpression }, null))
             {
-                view.SelectedSeries.Expression = expressionPickerForm.Expression;
+                expressionPickerForm.ShowDialog();
+                // A closed or cancelled picker leaves Expression blank, so the current value is kept.
+                if (!String.IsNullOrWhiteSpace(expressionPickerForm.Expression))
+                {
+                    view.SelectedSeries.Expression = expressionPickerForm.Expression;
+                }
             }
         }
 
         void singleSeriesView_SeriesValueExpressionPick(object sender, EventArgs e)
         {
-            var expressionPickerForm = new ExpressionPickerForm(Expression.ViewType.Leaf, new ControlContext { ParentExpression = model.CategoryExpression }, validNumberTypes);
-            expressionPickerForm.ShowDialog();
-            if (!String.IsNullOrWhiteSpace(expressionPickerForm.Expression))
+            using (var expressionPickerForm = new ExpressionPickerForm(Expression.ViewType.Leaf, new ControlContext { ParentExpression = model.CategoryExpression }, validNumberTypes))
             {
-                view.SelectedSeries.Value = expressionPickerForm.Expression;
+                expressionPickerForm.ShowDialog();
+                if (!String.IsNullOrWhiteSpace(expressionPickerForm.Expression))
+                {
+                    view.SelectedSeries.Value = expressionPickerForm.Expression;
+                }
             }
 
         }
@@ -125,21 +129,25 @@ namespace TalriLor.Author2.WordAddIn.UI
         {
             // X and Y are leaves under the selected series' own expression, not under the
             // category. Pick the series expression first.
-            var expressionPickerForm = new ExpressionPickerForm(Expression.ViewType.Leaf, new ControlContext { ParentExpression = view.SelectedSeries.Expression }, validDateTypes);
-            expressionPickerForm.ShowDialog();
-            if (!String.IsNullOrWhiteSpace(expressionPickerForm.Expression))
+            using (var expressionPickerForm = new ExpressionPickerForm(Expression.ViewType.Leaf, new ControlContext { ParentExpression = view.SelectedSeries.Expression }, validDateTypes))
             {
-                view.SelectedSeries.XValue = expressionPickerForm.Expression;
+                expressionPickerForm.ShowDialog();
+                if (!String.IsNullOrWhiteSpace(expressionPickerForm.Expression))
+                {
+                    view.SelectedSeries.XValue = expressionPickerForm.Expression;
+                }
             }
         }
 
         void multipleSeriesView_SeriesYValueExpressionPick(object sender, EventArgs e)
         {
-            var expressionPickerForm = new ExpressionPickerForm(Expression.ViewType.Leaf, new ControlContext { ParentExpression = view.SelectedSeries.Expression }, validNumberTypes);
-            expressionPickerForm.ShowDialog();
-            if (!String.IsNullOrWhiteSpace(expressionPickerForm.Expression))
+            using (var expressionPickerForm = new ExpressionPickerForm(Expression.ViewType.Leaf, new ControlContext { ParentExpression = view.SelectedSeries.Expression }, validNumberTypes))
             {
-                view.SelectedSeries.YValue = expressionPickerForm.Expression;
+                expressionPickerForm.ShowDialog();
+                if (!String.IsNullOrWhiteSpace(expressionPickerForm.Expression))
+                {
+                    view.SelectedSeries.YValue = expressionPickerForm.Expression;
+                }
             }
         }
 
@@ -190,11 +198,13 @@ namespace TalriLor.Author2.WordAddIn.UI
 
         void view_CategoryLabelExpressionPick(object sender, EventArgs e)
         {
-            var expressionPickerForm = new ExpressionPickerForm(Expression.ViewType.Leaf, new ControlContext { ParentExpression = model.CategoryExpression }, null);
-            expressionPickerForm.ShowDialog();
-            if (!String.IsNullOrWhiteSpace(expressionPickerForm.Expression))
+            using (var expressionPickerForm = new ExpressionPickerForm(Expression.ViewType.Leaf, new ControlContext { ParentExpression = model.CategoryExpression }, null))
             {
-                model.CategoryLabelExpression = expressionPickerForm.Expression;
+                expressionPickerForm.ShowDialog();
+                if (!String.IsNullOrWhiteSpace(expressionPickerForm.Expression))
+                {
+                    model.CategoryLabelExpression = expressionPickerForm.Expression;
+                }
             }
         }
 
@@ -237,11 +247,13 @@ namespace TalriLor.Author2.WordAddIn.UI
         void view_CategoryExpressionPick(object sender, EventArgs e)
         {
             // The category is a top-level collection picked without a parent context.
-            var expressionPickerForm = new ExpressionPickerForm(Expression.ViewType.Collection, true, null);
-            expressionPickerForm.ShowDialog();
-            if (!String.IsNullOrWhiteSpace(expressionPickerForm.Expression))
+            using (var expressionPickerForm = new ExpressionPickerForm(Expression.ViewType.Collection, true, null))
             {
-                model.CategoryExpression = expressionPickerForm.Expression;
+                expressionPickerForm.ShowDialog();
+                if (!String.IsNullOrWhiteSpace(expressionPickerForm.Expression))
+                {
+                    model.CategoryExpression = expressionPickerForm.Expression;
+                }
             }
         }
 

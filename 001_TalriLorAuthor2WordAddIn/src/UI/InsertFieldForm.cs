@@ -110,12 +110,14 @@ namespace TalriLor.Author2.WordAddIn.UI
         }
 
         /// <summary>
-        /// Checks both fields and flags every empty one, so all errors show at once.
+        /// Checks both fields and flags every empty one, so all errors show at once; errors from an
+        /// earlier attempt are cleared first.
         /// Whitespace-only text counts as filled here.
         /// </summary>
         public bool IsValid()
         {
             var isValid = true;
+            errorProvider.Clear();
             //check that the Expression isn't empty
             if (string.IsNullOrEmpty(FieldTextBox.Text))
             {

@@ -66,28 +66,30 @@ namespace TalriLor.Author2.WordAddIn.UI
 
         void insertFieldView_FieldPick(object sender, EventArgs e)
         {
-            var expressionPickerForm = new ExpressionPickerForm(Expression.ViewType.Leaf, true, null);
-            expressionPickerForm.ShowDialog();
-            if (!String.IsNullOrWhiteSpace(expressionPickerForm.Expression))
+            using (var expressionPickerForm = new ExpressionPickerForm(Expression.ViewType.Leaf, true, null))
             {
-                // Datatype is set before FieldExpression. Setting the expression raises
-                // FieldUpdated, which resets the formats, and the typed list below then replaces
-                // that reset.
-                insertFieldView.Datatype = expressionPickerForm.Datatype;
-                insertFieldView.FieldExpression = expressionPickerForm.Expression;
-                // Overwrites any name already typed with the picked element's name.
-                insertFieldView.ControlName = expressionPickerForm.ElementName;
+                expressionPickerForm.ShowDialog();
+                if (!String.IsNullOrWhiteSpace(expressionPickerForm.Expression))
+                {
+                    // Datatype is set before FieldExpression. Setting the expression raises
+                    // FieldUpdated, which resets the formats, and the typed list below then replaces
+                    // that reset.
+                    insertFieldView.Datatype = expressionPickerForm.Datatype;
+                    insertFieldView.FieldExpression = expressionPickerForm.Expression;
+                    // Overwrites any name already typed with the picked element's name.
+                    insertFieldView.ControlName = expressionPickerForm.ElementName;
                 
-                var defaultFormats = ServiceLocator.FormatsProvider.GetFormats(true);
-                var formatsList = new Formats().GetFormats(defaultFormats, expressionPickerForm.Datatype);
+                    var defaultFormats = ServiceLocator.FormatsProvider.GetFormats(true);
+                    var formatsList = new Formats().GetFormats(defaultFormats, expressionPickerForm.Datatype);
 
-                if (defaultFormats != null)
-                {
-                    insertFieldView.SetFormats(formatsList);
-                }
-                else
-                {
-                    insertFieldView.DisableFormats();
+                    if (defaultFormats != null)
+                    {
+                        insertFieldView.SetFormats(formatsList);
+                    }
+                    else
+                    {
+                        insertFieldView.DisableFormats();
+                    }
                 }
             }
         }

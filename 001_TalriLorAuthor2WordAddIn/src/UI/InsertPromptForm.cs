@@ -84,11 +84,12 @@ namespace TalriLor.Author2.WordAddIn.UI
 
         /// <summary>
         /// Checks every field rather than stopping at the first, so all missing inputs are flagged
-        /// at once. Errors set here are never cleared, so a fixed field keeps its icon.
+        /// at once. Errors from an earlier attempt are cleared first.
         /// </summary>
         public bool IsValid()
         {
             var valid = true;
+            this.errorProvider.Clear();
             if (string.IsNullOrEmpty(this.NameTextBox.Text))
             {
                 this.errorProvider.SetError(this.NameTextBox, "Please provide a name");

@@ -76,37 +76,41 @@ namespace TalriLor.Author2.WordAddIn.UI
     private void Categories_SelectedValueChanged(object sender, EventArgs e)
     {
       Int32 i = 0;
-      // Skips the fetch when the selected value is not an integer id, which can happen while the
-      // data source is being bound.
-      if (!Int32.TryParse(view.Categories.SelectedValue.ToString(), out i))
+      // Skips the fetch when there is no selected value or it is not an integer id, which can
+      // happen while the data source is being bound.
+      if (!Int32.TryParse(view.Categories.SelectedValue?.ToString(), out i))
       {
         return;
       }
 
       view.IsBusy = true;
 
-      // Handlers are removed before being added so repeated category changes leave exactly one
-      // DoWork and one RunWorkerCompleted subscription.
+      // Each category change fetches on a worker of its own, as the previous fetch may still be
+      // running; handlers are removed before being added so each worker has exactly one DoWork and
+      // one RunWorkerCompleted subscription.
+      snippetFetchBackgroundWorker = new System.ComponentModel.BackgroundWorker();
       snippetFetchBackgroundWorker.DoWork -= new System.ComponentModel.DoWorkEventHandler(snippetFetchBackgroundWorker_DoWork);
       snippetFetchBackgroundWorker.RunWorkerCompleted -= new System.ComponentModel.RunWorkerCompletedEventHandler(snippetFetchBackgroundWorker_RunWorkerCompleted);
       snippetFetchBackgroundWorker.DoWork += new System.ComponentModel.DoWorkEventHandler(snippetFetchBackgroundWorker_DoWork);
       snippetFetchBackgroundWorker.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(snippetFetchBackgroundWorker_RunWorkerCompleted);
-      // RunWorkerAsync throws if a fetch is still running, so changing category again before the
-      // previous fetch finishes raises an exception.
       snippetFetchBackgroundWorker.RunWorkerAsync(i);
     }
 
     private void snippetFetchBackgroundWorker_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
     {
-      // On error the method returns before IsBusy is reset, so the view stays busy after the
-      // message.
+      // The templates of a category that was changed again are no longer wanted.
+      if (sender != snippetFetchBackgroundWorker)
+      {
+        return;
+      }
+
+      view.IsBusy = false;
       if (e.Error != null)
       {
         System.Windows.Forms.MessageBox.Show("Error: " + e.Error.Message);
         return;
       }
 
-      view.IsBusy = false;
       Response<TemplateCollection> result = (Response<TemplateCollection>)e.Result;
 
       view.Templates.DataSource = result.Data.Items;
@@ -140,13 +144,13 @@ namespace TalriLor.Author2.WordAddIn.UI
 
     private void loadBackgroundWorker_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
     {
+      view.IsBusy = false;
       if (e.Error != null)
       {
         MessageBox.Show("Error occurred: " + e.Error?.ToString());
         return;
       }
 
-      view.IsBusy = false;
       view.Categories.DataSource = e.Result;
     }
 

@@ -66,12 +66,14 @@ namespace TalriLor.Author2.WordAddIn.UI
                 return;
             }
 
-            var expressionPicker = new ExpressionPickerForm(ViewType.Leaf, new ControlContext { ParentExpression = this.model.Expression }, null);
-            expressionPicker.ShowDialog();
-
-            if (!string.IsNullOrWhiteSpace(expressionPicker.Expression))
+            using (var expressionPicker = new ExpressionPickerForm(ViewType.Leaf, new ControlContext { ParentExpression = this.model.Expression }, null))
             {
-                sort.Expression = expressionPicker.Expression;
+                expressionPicker.ShowDialog();
+
+                if (!string.IsNullOrWhiteSpace(expressionPicker.Expression))
+                {
+                    sort.Expression = expressionPicker.Expression;
+                }
             }
         }
 

@@ -11,9 +11,11 @@ namespace TalriLor.Author2.WordAddIn.API.Commands
     {
         public void Execute(Document document)
         {
-            var aboutForm = new AboutForm();
-            new AboutPresenter(aboutForm);
-            aboutForm.ShowDialog();
+            using (var aboutForm = new AboutForm())
+            {
+                new AboutPresenter(aboutForm);
+                aboutForm.ShowDialog();
+            }
         }
     }
 }

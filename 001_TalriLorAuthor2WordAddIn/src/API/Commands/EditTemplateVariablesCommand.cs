@@ -24,8 +24,10 @@ namespace TalriLor.Author2.WordAddIn.API.Commands
 			var metadata = addInState.GetActiveDocumentMetaData();
 
 			VariableModel variableModel = VariableModel.FromMetadata(metadata);
-			IoForm editVariables = new IoForm(variableModel);
-			editVariables.ShowDialog();
+			using (IoForm editVariables = new IoForm(variableModel))
+			{
+				editVariables.ShowDialog();
+			}
 		}
 	}
 }

@@ -1,5 +1,7 @@
 using System.Collections.Generic;
 using System.IO;
+using System.Windows.Forms;
+using TalriLor.Author2.WordAddIn.Properties;
 using Word = Microsoft.Office.Interop.Word;
 
 namespace TalriLor.Author2.WordAddIn.API.Commands
@@ -29,6 +31,12 @@ namespace TalriLor.Author2.WordAddIn.API.Commands
             Word.Application application = Globals.ThisAddIn.Application;
 
             Response<string> response = webApiClient.GetTemplate(GetTemplateRequest.Create(state.Token, templateId));
+            if (!response.IsSuccessful)
+            {
+                File.Delete(filePath);
+                MessageBox.Show(response.Message, Resources.AddInTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
             File.WriteAllBytes(filePath, response.RawBytes);
 
             Word.Documents wordDocuments = application.Documents;

@@ -21,8 +21,10 @@ namespace TalriLor.Author2.WordAddIn.API.Commands
 				return;
 			}
 
-			IoForm insertChart = new IoForm(ChartModel);
-			insertChart.ShowDialog();
+			using (IoForm insertChart = new IoForm(ChartModel))
+			{
+				insertChart.ShowDialog();
+			}
         }
     }
 }

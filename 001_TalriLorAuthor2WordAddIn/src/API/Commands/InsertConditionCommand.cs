@@ -18,9 +18,11 @@ namespace TalriLor.Author2.WordAddIn.API.Commands
                 return;
             }
 
-            InsertConditionForm form = new InsertConditionForm(false);
-            new InsertConditionPresenter(form);
-            form.ShowDialog();
+            using (InsertConditionForm form = new InsertConditionForm(false))
+            {
+                new InsertConditionPresenter(form);
+                form.ShowDialog();
+            }
         }
     }
 }

@@ -18,9 +18,11 @@ namespace TalriLor.Author2.WordAddIn.API.Commands
                 MessageBox.Show(Resources.Save_NotIoTemplate, Resources.AddInTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
-            var form = new InsertNameForm();
-            new InsertLockedPresenter(form);
-            form.ShowDialog();
+            using (var form = new InsertNameForm())
+            {
+                new InsertLockedPresenter(form);
+                form.ShowDialog();
+            }
         }
     }
 }

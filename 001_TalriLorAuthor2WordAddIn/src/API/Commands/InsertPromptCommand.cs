@@ -23,9 +23,11 @@ namespace TalriLor.Author2.WordAddIn.API.Commands
                 return;
             }
 
-            InsertPromptForm form = new InsertPromptForm();
-            new InsertPromptPresenter(form);
-            form.ShowDialog();
+            using (InsertPromptForm form = new InsertPromptForm())
+            {
+                new InsertPromptPresenter(form);
+                form.ShowDialog();
+            }
         }
     }
 }

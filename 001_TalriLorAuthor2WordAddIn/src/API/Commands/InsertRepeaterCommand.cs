@@ -21,8 +21,10 @@ namespace TalriLor.Author2.WordAddIn.API.Commands
                 MessageBox.Show(Resources.Save_NotIoTemplate, Resources.AddInTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
-            var form = new InsertRepeaterForm(RepeaterModel);
-            form.ShowDialog();
+            using (var form = new InsertRepeaterForm(RepeaterModel))
+            {
+                form.ShowDialog();
+            }
         }
     }
 }

@@ -26,9 +26,11 @@ namespace TalriLor.Author2.WordAddIn.API.Commands
                 return;
             }
 
-            var insertSnippetForm = new InsertSnippetForm();
-            new InsertSnippetPresenter(insertSnippetForm);
-            insertSnippetForm.ShowDialog();
+            using (var insertSnippetForm = new InsertSnippetForm())
+            {
+                new InsertSnippetPresenter(insertSnippetForm);
+                insertSnippetForm.ShowDialog();
+            }
         }
     }
 }

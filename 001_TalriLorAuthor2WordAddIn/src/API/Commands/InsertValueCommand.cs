@@ -18,8 +18,10 @@ namespace TalriLor.Author2.WordAddIn.API.Commands
                 MessageBox.Show(Resources.Save_NotIoTemplate, Resources.AddInTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
-            InsertFieldForm form = new InsertFieldForm();
-            form.ShowDialog();
+            using (InsertFieldForm form = new InsertFieldForm())
+            {
+                form.ShowDialog();
+            }
         }
     }
 }

@@ -11,9 +11,11 @@ namespace TalriLor.Author2.WordAddIn.API.Commands
         public void Execute(Document document)
         {
             IAddInState addInState = ServiceLocator.AddInState;
-            var saveForm = new SaveForm();
-            new SavePresenter(saveForm, addInState, document);
-            saveForm.ShowDialog();
+            using (var saveForm = new SaveForm())
+            {
+                new SavePresenter(saveForm, addInState, document);
+                saveForm.ShowDialog();
+            }
         }
     }
 }

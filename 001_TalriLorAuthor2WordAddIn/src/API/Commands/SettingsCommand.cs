@@ -11,9 +11,11 @@ namespace TalriLor.Author2.WordAddIn.API.Commands
         public void Execute(Document document)
         {
             Check.IsNotNull(ServiceLocator.AddInState, "state was null");
-            var settingsForm = new SettingsForm();
-            new SettingsPresenter(settingsForm);
-            settingsForm.ShowDialog();
+            using (var settingsForm = new SettingsForm())
+            {
+                new SettingsPresenter(settingsForm);
+                settingsForm.ShowDialog();
+            }
         }
     }
 }

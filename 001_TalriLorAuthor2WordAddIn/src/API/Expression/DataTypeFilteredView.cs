@@ -42,6 +42,8 @@ namespace TalriLor.Author2.WordAddIn.API.Expression
 					var childNode = new ExpTreeNode
 					{
 						Text = node.Text,
+						Display = node.Display,
+						IsFunc = node.IsFunc,
 						Datatype = node.Datatype,
 						IsCollection = node.IsCollection,
 					};

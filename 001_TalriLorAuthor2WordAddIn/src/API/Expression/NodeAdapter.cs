@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Xml;
+using System.Xml.Schema;
 
 namespace TalriLor.Author2.WordAddIn.API.Expression
 {
@@ -14,16 +15,16 @@ namespace TalriLor.Author2.WordAddIn.API.Expression
 
         /// <summary>
         /// A collection is an xs:element whose parent is an xs:sequence carrying minOccurs or
-        /// maxOccurs.
+        /// maxOccurs, whatever prefix the schema gives the XML Schema namespace.
         /// </summary>
         public bool IsCollectionNode(XmlNode node)
         {
-            if (node.Name != "xs:element")
+            if (node.LocalName != "element" || node.NamespaceURI != XmlSchema.Namespace)
             {
                 return false;
             }
 
-            if (node.ParentNode != null && node.ParentNode.Name != "xs:sequence")
+            if (node.ParentNode != null && (node.ParentNode.LocalName != "sequence" || node.ParentNode.NamespaceURI != XmlSchema.Namespace))
             {
                 return false;
             }
@@ -126,11 +127,14 @@ namespace TalriLor.Author2.WordAddIn.API.Expression
         {
             var type = childNode.Attributes["type"] == null ? null : childNode.Attributes["type"].Value;
             var name = childNode.Attributes["name"] == null ? null : childNode.Attributes["name"].Value;
+            // A built-in type is one whose prefix the schema binds to the XML Schema namespace; it
+            // is named with "xs:" whatever that prefix is.
+            var builtIn = childNode.GetNamespaceOfPrefix(type.Contains(":") ? type.Substring(0, type.IndexOf(':')) : "") == XmlSchema.Namespace;
 
             var newExpTreeNode = new ExpTreeNode
             {
                 Text = name,
-                Datatype = type
+                Datatype = builtIn ? "xs:" + type.Substring(type.IndexOf(':') + 1) : type
             };
 
             //set if the parent node is a collection
@@ -140,9 +144,9 @@ namespace TalriLor.Author2.WordAddIn.API.Expression
 
             treeNode.Children.Add(newExpTreeNode);
 
-            // Built-in xs: types end the walk; other types are looked up as top-level complex
-            // types by name.
-            if (type.StartsWith("xs:"))
+            // Built-in types end the walk; other types are looked up as top-level complex types by
+            // name.
+            if (builtIn)
             {
                 return;
             }

@@ -167,9 +167,8 @@ namespace TalriLor.Author2.WordAddIn.API.Impl
       get
       {
         var md = GetActiveDocumentMetaData();
-        // GetActiveDocumentMetaData can return null, so this property throws a
-        // NullReferenceException when no document is active.
-        Check.IsTrue(md.ContainsKey("__dataSourceType"), "Data source type not available for this document");
+        // GetActiveDocumentMetaData returns null when no document is active, which fails the check.
+        Check.IsTrue(md != null && md.ContainsKey("__dataSourceType"), "Data source type not available for this document");
         return md["__dataSourceType"];
       }
     }

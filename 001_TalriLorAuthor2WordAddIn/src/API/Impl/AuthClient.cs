@@ -50,13 +50,18 @@ namespace TalriLor.Author2.WordAddIn.API.Impl
     public Response<Token> RefreshToken(Token token)
     {
       // Blocks on the async refresh, run off the caller's synchronization context so that its
-      // continuations don't wait for a blocked UI thread; the result is copied into the response
-      // without checking for an error.
+      // continuations don't wait for a blocked UI thread; a refused refresh is an unsuccessful
+      // response with no token.
       var result = Task.Run(() => clientFactory().RefreshTokenAsync(token.RefreshToken)).Result;
 
       if (result == null)
       {
         throw new ArgumentNullException("result");
+      }
+
+      if (result.IsError)
+      {
+        return new Response<Token> {IsSuccessful = false, Message = result.Error};
       }
 
       var response = new Response<Token>();

@@ -64,8 +64,8 @@ namespace TalriLor.Author2.WordAddIn.API.Impl
     private void SetSelected()
     {
       var name = Registry.GetValue(RegistryKey, NameKey, string.Empty) as string;
-      // when environment not set, then use the default
-      selected = Get(string.IsNullOrEmpty(name) ? config.Default : name);
+      // when environment not set, or no longer configured, then use the default
+      selected = Get(string.IsNullOrEmpty(name) ? config.Default : name) ?? Get(config.Default);
 
       if (!string.IsNullOrEmpty(name) && name.Equals(WritableEnvironment, StringComparison.InvariantCultureIgnoreCase))
       {

@@ -131,8 +131,14 @@ namespace TalriLor.Author2.WordAddIn.API.Impl
 			// handle expired access token
 			if (response.StatusCode == HttpStatusCode.Unauthorized)
 			{
-				// try to re-authenticate using the refresh token
-				token = ServiceLocator.AuthClient.RefreshToken(token).Data;
+				// try to re-authenticate using the refresh token; a refused one leaves the 401 to sign
+				// the user out
+				var refreshToken = ServiceLocator.AuthClient.RefreshToken(token);
+				if (!refreshToken.IsSuccessful)
+				{
+					return ParseSimpleResponse(response, token);
+				}
+				token = refreshToken.Data;
 				// The renewed token is stored in add-in state before the retry, so other requests
 				// pick it up even if this retry fails.
 				ServiceLocator.AddInState.DoCommand(new SetAuthenticationTokenCommand(token));
@@ -161,7 +167,12 @@ namespace TalriLor.Author2.WordAddIn.API.Impl
 			{
 
 				// try to re-authenticate using the refresh token
-				token = ServiceLocator.AuthClient.RefreshToken(token).Data;
+				var refreshToken = ServiceLocator.AuthClient.RefreshToken(token);
+				if (!refreshToken.IsSuccessful)
+				{
+					return ParseResponse(response, token);
+				}
+				token = refreshToken.Data;
 				ServiceLocator.AddInState.DoCommand(new SetAuthenticationTokenCommand(token));
 
 				// remove the old Bearer token!!!!
@@ -206,6 +217,11 @@ namespace TalriLor.Author2.WordAddIn.API.Impl
 				{
 					// try to re-authenticate using the refresh token
 					var refreshToken = ServiceLocator.AuthClient.RefreshToken(token);
+					if (!refreshToken.IsSuccessful)
+					{
+						action(ParseResponse(response, token));
+						return;
+					}
 					token = refreshToken.Data;
 					ServiceLocator.AddInState.DoCommand(new SetAuthenticationTokenCommand(token));
 

@@ -19,33 +19,37 @@ namespace TalriLor.Author2.WordAddIn.UI.PropertyEditor
         private void view_ExpressionPick(object sender, ExpressionEventArgs e)
         {
             // Collection fields open the picker on selectable lists, other fields on leaf values.
-            var expressionPicker = new ExpressionPickerForm(e.FilterForCollections ? ViewType.Collection : ViewType.Leaf, false, null);
-            expressionPicker.ShowDialog();
-
-            // A blank or whitespace expression means nothing was picked, so the field keeps its
-            // current values.
-            if (!string.IsNullOrWhiteSpace(expressionPicker.Expression))
+            using (var expressionPicker = new ExpressionPickerForm(e.FilterForCollections ? ViewType.Collection : ViewType.Leaf, false, null))
             {
-                // The "expr", "name" and "fmt" keys must match the editors the view registers.
-                this.view.GetEditor("expr").PropertyValue = expressionPicker.Expression;
-                this.view.GetEditor("name").PropertyValue = expressionPicker.ElementName;
-                this.RefreshFormats(expressionPicker);
+                expressionPicker.ShowDialog();
+
+                // A blank or whitespace expression means nothing was picked, so the field keeps its
+                // current values.
+                if (!string.IsNullOrWhiteSpace(expressionPicker.Expression))
+                {
+                    // The "expr", "name" and "fmt" keys must match the editors the view registers.
+                    this.view.GetEditor("expr").PropertyValue = expressionPicker.Expression;
+                    this.view.GetEditor("name").PropertyValue = expressionPicker.ElementName;
+                    this.RefreshFormats(expressionPicker);
+                }
             }
         }
 
         private void view_ExpressionEdit(object sender, ExpressionEventArgs e)
         {
-            var expressionPicker = new ExpressionEditorForm(e.Expression, e.FilterForCollections, e.AllowSort, e.AllowGroup, e.SortModel, e.GroupModel);
-            expressionPicker.ShowDialog();
-
-            if (!string.IsNullOrWhiteSpace(expressionPicker.Expression))
+            using (var expressionPicker = new ExpressionEditorForm(e.Expression, e.FilterForCollections, e.AllowSort, e.AllowGroup, e.SortModel, e.GroupModel))
             {
-                this.view.GetEditor("expr").PropertyValue = expressionPicker.Expression;
-                // Formats are refreshed only for non-collection expressions, and unlike picking,
-                // editing leaves the name unchanged.
-                if (!e.FilterForCollections)
+                expressionPicker.ShowDialog();
+
+                if (!string.IsNullOrWhiteSpace(expressionPicker.Expression))
                 {
-                    this.RefreshFormats(expressionPicker);
+                    this.view.GetEditor("expr").PropertyValue = expressionPicker.Expression;
+                    // Formats are refreshed only for non-collection expressions, and unlike picking,
+                    // editing leaves the name unchanged.
+                    if (!e.FilterForCollections)
+                    {
+                        this.RefreshFormats(expressionPicker);
+                    }
                 }
             }
         }
