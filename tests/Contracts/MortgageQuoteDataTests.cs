@@ -13,7 +13,7 @@ namespace TalriLor.Tests.Contracts
             {
                 Applicant1Salary = "45000", Applicant2Salary = "38000.00",
                 Applicant1Salary1 = "45000.50", Applicant2Salary1 = "45,000",
-                Applicant1GuaranteedOvertime = "", Applicant2GuaranteedOvertime = "-200",
+                Applicant1GuaranteedOvertime = " 300 ", Applicant2GuaranteedOvertime = "-200",
                 Applicant1RegularOvertime = null, Applicant2RegularOvertime = "abc",
                 Applicant1MostRecentNetAnnualProfitAmount = 1234.99m, Applicant2MostRecentNetAnnualProfitAmount = -10.5m,
                 Applicant1Employer1Name = "First Ltd", Applicant2Employer1Name = "Second Ltd",
@@ -26,10 +26,10 @@ namespace TalriLor.Tests.Contracts
 
             Assert.Equal(45000, first.ApplicantSalary);
             Assert.Equal(38000, second.ApplicantSalary);
-            // Fractions, separators, signs, blanks and text all give 0.
-            Assert.Equal(0, first.ApplicantSalary1);
-            Assert.Equal(0, second.ApplicantSalary1);
-            Assert.Equal(0, first.GuaranteedOvertime);
+            // Pence are dropped, separators and surrounding spaces allowed; signs, blanks and text give 0.
+            Assert.Equal(45000, first.ApplicantSalary1);
+            Assert.Equal(45000, second.ApplicantSalary1);
+            Assert.Equal(300, first.GuaranteedOvertime);
             Assert.Equal(0, second.GuaranteedOvertime);
             Assert.Equal(0, first.RegularOvertime);
             Assert.Equal(0, second.RegularOvertime);
@@ -57,7 +57,8 @@ namespace TalriLor.Tests.Contracts
             Assert.Equal(string.Empty, dto.Applicant1PostCodeIn);
 
             dto.Applicant2Postcode = "A1";
-            Assert.Throws<ArgumentOutOfRangeException>(() => dto.Applicant2PostCodeOut);
+            Assert.Equal(string.Empty, dto.Applicant2PostCodeOut);
+            Assert.Equal(string.Empty, dto.Applicant2PostCodeIn);
         }
     }
 }

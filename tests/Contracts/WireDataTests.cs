@@ -1,9 +1,13 @@
 using System;
+using System.IO;
 using System.Xml;
+using System.Xml.Serialization;
 using Newtonsoft.Json;
 using TalriLor.IO.Contracts.DesktopAgent;
 using TalriLor.IO.Contracts.DesktopAgent.Author2;
 using TalriLor.IO.Contracts.DesktopAgent.ClickOnce;
+using TalriLor.IO.Contracts.DesktopAgent.Commons.Documents;
+using TalriLor.IO.Contracts.DesktopAgent.Commons.MessageData;
 using TalriLor.IO.Contracts.DesktopAgent.GIology;
 using TalriLor.IO.Contracts.DesktopAgent.Notepad;
 using Xunit;
@@ -37,6 +41,21 @@ namespace TalriLor.Tests.Contracts
             Assert.Equal("12.50", repop.QuoteResponseXml.SelectSingleNode("/quote/premium").InnerText);
             Assert.Equal("Q-1", repop.GiologyQuoteReference);
             Assert.Equal(new byte[] { 1, 2, 3 }, Assert.IsType<OpenDocumentMessage>(back[3]).DocumentBytes);
+        }
+
+        [Fact]
+        public void SourcingResultsAreWrittenAsXml()
+        {
+            var results = new MortgageSourcingResultsDto { ProductName = "Fixed 2y", MortgageSourcingResult = new MortgageSourcingResultDto { LenderName = "Lender A" } };
+            results.AddSourcingDocument("kfi", new MortgageSourcingDocument { KfiId = "K1" });
+            var serializer = new XmlSerializer(typeof(MortgageSourcingResultsDto));
+            var text = new StringWriter();
+
+            serializer.Serialize(text, results);
+            var back = (MortgageSourcingResultsDto)serializer.Deserialize(new StringReader(text.ToString()));
+
+            Assert.Equal("Fixed 2y", back.ProductName);
+            Assert.Equal("Lender A", back.MortgageSourcingResult.LenderName);
         }
 
         [Fact]

@@ -12,9 +12,9 @@ namespace TalriLor.IO.Contracts.DesktopAgent.Invu
 
 		public override string ToString()
 		{
-			// Decodes the content as UTF-8 text, so a null Content throws here, and binary data
-			// appears as garbled text.
-			return string.Format("<InvuWriteFileMessage CorrelationId=\"{0}\" Content=\"{1}\">", CorrelationId, Encoding.UTF8.GetString(Content));
+			// Decodes the content as UTF-8 text, so binary data appears as garbled text; a null
+			// Content is shown empty.
+			return string.Format("<InvuWriteFileMessage CorrelationId=\"{0}\" Content=\"{1}\">", CorrelationId, Content == null ? null : Encoding.UTF8.GetString(Content));
 		}
 	}
 }

@@ -98,13 +98,13 @@ namespace TalriLor.IO.Contracts.DesktopAgent.Commons.MessageData
         {
             get
             {
-                if (!string.IsNullOrEmpty(Applicant1Postcode))
+                if (Applicant1Postcode?.Trim().Length >= 3)
                 {
                     // The last three characters after trimming are taken as the inward code, and
                     // the rest is the outward code. Any space between the halves is trimmed off,
                     // so "AB1 2CD" gives "AB1", and "AB12CD" gives "AB1" too. A trimmed value
-                    // shorter than three characters makes the length negative and Substring
-                    // throws. A value made only of spaces gets past IsNullOrEmpty and also throws.
+                    // shorter than three characters, or one made only of spaces, gives empty
+                    // halves.
                     return Applicant1Postcode.Trim().Substring(0, Applicant1Postcode.Trim().Length - 3).Trim();
                 }
                 else
@@ -118,10 +118,10 @@ namespace TalriLor.IO.Contracts.DesktopAgent.Commons.MessageData
         {
             get
             {
-                if (!string.IsNullOrEmpty(Applicant1Postcode))
+                if (Applicant1Postcode?.Trim().Length >= 3)
                 {
                     // Returns the last three characters of the trimmed postcode, so "AB1 2CD"
-                    // gives "2CD". It fails the same way on fewer than three characters. An input
+                    // gives "2CD". Fewer than three characters give an empty half. An input
                     // of exactly three characters gives the whole value here and an empty outward
                     // half.
                     return Applicant1Postcode.Trim().Substring(Applicant1Postcode.Trim().Length - 3);
@@ -148,10 +148,10 @@ namespace TalriLor.IO.Contracts.DesktopAgent.Commons.MessageData
         {
             get
             {
-                if (!string.IsNullOrEmpty(Applicant2Postcode))
+                if (Applicant2Postcode?.Trim().Length >= 3)
                 {
                     // Same split as the Applicant1 postcode. Whitespace-only input or a trimmed
-                    // length under three throws.
+                    // length under three gives an empty half.
                     return Applicant2Postcode.Trim().Substring(0, Applicant2Postcode.Trim().Length - 3).Trim();
                 }
                 else
@@ -165,10 +165,10 @@ namespace TalriLor.IO.Contracts.DesktopAgent.Commons.MessageData
         {
             get
             {
-                if (!string.IsNullOrEmpty(Applicant2Postcode))
+                if (Applicant2Postcode?.Trim().Length >= 3)
                 {
-                    // Last three characters of the trimmed postcode. This throws when the trimmed
-                    // length is under three.
+                    // Last three characters of the trimmed postcode; empty when the trimmed length
+                    // is under three.
                     return Applicant2Postcode.Trim().Substring(Applicant2Postcode.Trim().Length - 3);
                 }
                 else
@@ -474,9 +474,9 @@ namespace TalriLor.IO.Contracts.DesktopAgent.Commons.MessageData
         {
             get
             {
-                if (!string.IsNullOrEmpty(Applicant1BankPostcode))
+                if (Applicant1BankPostcode?.Trim().Length >= 3)
                 {
-                    // Bank postcode split. It follows the trim-then-last-three rule and throws on
+                    // Bank postcode split. It follows the trim-then-last-three rule and is empty for
                     // trimmed lengths under three.
                     return Applicant1BankPostcode.Trim().Substring(Applicant1BankPostcode.Trim().Length - 3);
                 }
@@ -491,9 +491,9 @@ namespace TalriLor.IO.Contracts.DesktopAgent.Commons.MessageData
         {
             get
             {
-                if (!string.IsNullOrEmpty(Applicant1BankPostcode))
+                if (Applicant1BankPostcode?.Trim().Length >= 3)
                 {
-                    // Outward half of the bank postcode. It throws for the same short or
+                    // Outward half of the bank postcode. It is empty for the same short or
                     // whitespace-only input.
                     return Applicant1BankPostcode.Trim().Substring(0, Applicant1BankPostcode.Trim().Length - 3).Trim();
                 }
@@ -518,7 +518,7 @@ namespace TalriLor.IO.Contracts.DesktopAgent.Commons.MessageData
         {
             get
             {
-                if (!string.IsNullOrEmpty(Applicant2BankPostcode))
+                if (Applicant2BankPostcode?.Trim().Length >= 3)
                 {
                     // Same rule as the Applicant1 bank postcode.
                     return Applicant2BankPostcode.Trim().Substring(Applicant2BankPostcode.Trim().Length - 3);
@@ -534,7 +534,7 @@ namespace TalriLor.IO.Contracts.DesktopAgent.Commons.MessageData
         {
             get
             {
-                if (!string.IsNullOrEmpty(Applicant2BankPostcode))
+                if (Applicant2BankPostcode?.Trim().Length >= 3)
                 {
                     return Applicant2BankPostcode.Trim().Substring(0, Applicant2BankPostcode.Trim().Length - 3).Trim();
                 }
@@ -635,10 +635,10 @@ namespace TalriLor.IO.Contracts.DesktopAgent.Commons.MessageData
         {
             get
             {
-                if (!string.IsNullOrEmpty(Applicant1Employer1Postcode))
+                if (Applicant1Employer1Postcode?.Trim().Length >= 3)
                 {
                     // Employer postcode split. The same three-character rule and the same
-                    // exceptions on short input apply.
+                    // empty half on short input apply.
                     return Applicant1Employer1Postcode.Trim().Substring(Applicant1Employer1Postcode.Trim().Length - 3);
                 }
                 else
@@ -652,9 +652,9 @@ namespace TalriLor.IO.Contracts.DesktopAgent.Commons.MessageData
         {
             get
             {
-                if (!string.IsNullOrEmpty(Applicant1Employer1Postcode))
+                if (Applicant1Employer1Postcode?.Trim().Length >= 3)
                 {
-                    // Outward half of the employer postcode. It throws on trimmed input under
+                    // Outward half of the employer postcode. It is empty for trimmed input under
                     // three characters.
                     return Applicant1Employer1Postcode.Trim().Substring(0, Applicant1Employer1Postcode.Trim().Length - 3).Trim();
                 }
@@ -685,7 +685,7 @@ namespace TalriLor.IO.Contracts.DesktopAgent.Commons.MessageData
         {
             get
             {
-                if (!string.IsNullOrEmpty(Applicant1Employer2Postcode))
+                if (Applicant1Employer2Postcode?.Trim().Length >= 3)
                 {
                     // Same split as Employer1.
                     return Applicant1Employer2Postcode.Trim().Substring(Applicant1Employer2Postcode.Trim().Length - 3);
@@ -701,7 +701,7 @@ namespace TalriLor.IO.Contracts.DesktopAgent.Commons.MessageData
         {
             get
             {
-                if (!string.IsNullOrEmpty(Applicant1Employer2Postcode))
+                if (Applicant1Employer2Postcode?.Trim().Length >= 3)
                 {
                     // Same split as Employer1.
                     return Applicant1Employer2Postcode.Trim().Substring(0, Applicant1Employer2Postcode.Trim().Length - 3).Trim();
@@ -751,9 +751,9 @@ namespace TalriLor.IO.Contracts.DesktopAgent.Commons.MessageData
         {
             get
             {
-                if (!string.IsNullOrEmpty(Applicant2Employer1Postcode))
+                if (Applicant2Employer1Postcode?.Trim().Length >= 3)
                 {
-                    // Same three-character postcode split, and it throws on short input.
+                    // Same three-character postcode split, and it is empty for short input.
                     return Applicant2Employer1Postcode.Trim().Substring(Applicant2Employer1Postcode.Trim().Length - 3);
                 }
                 else
@@ -767,7 +767,7 @@ namespace TalriLor.IO.Contracts.DesktopAgent.Commons.MessageData
         {
             get
             {
-                if (!string.IsNullOrEmpty(Applicant2Employer1Postcode))
+                if (Applicant2Employer1Postcode?.Trim().Length >= 3)
                 {
                     // Same as above for the outward half.
                     return Applicant2Employer1Postcode.Trim().Substring(0, Applicant2Employer1Postcode.Trim().Length - 3).Trim();
@@ -847,7 +847,7 @@ namespace TalriLor.IO.Contracts.DesktopAgent.Commons.MessageData
         {
             get
             {
-                if (!string.IsNullOrEmpty(Applicant2Employer2Postcode))
+                if (Applicant2Employer2Postcode?.Trim().Length >= 3)
                 {
                     // Same three-character postcode split.
                     return Applicant2Employer2Postcode.Trim().Substring(Applicant2Employer2Postcode.Trim().Length - 3);
@@ -863,7 +863,7 @@ namespace TalriLor.IO.Contracts.DesktopAgent.Commons.MessageData
         {
             get
             {
-                if (!string.IsNullOrEmpty(Applicant2Employer2Postcode))
+                if (Applicant2Employer2Postcode?.Trim().Length >= 3)
                 {
                     // Same outward split.
                     return Applicant2Employer2Postcode.Trim().Substring(0, Applicant2Employer2Postcode.Trim().Length - 3).Trim();
@@ -1167,10 +1167,10 @@ namespace TalriLor.IO.Contracts.DesktopAgent.Commons.MessageData
         {
             get
             {
-                if (!string.IsNullOrEmpty(SolicitorPostCode))
+                if (SolicitorPostCode?.Trim().Length >= 3)
                 {
                     // Solicitor postcode split. Trimmed input of fewer than three characters
-                    // throws.
+                    // gives an empty half.
                     return SolicitorPostCode.Trim().Substring(0, SolicitorPostCode.Trim().Length - 3).Trim();
                 }
                 else
@@ -1184,9 +1184,9 @@ namespace TalriLor.IO.Contracts.DesktopAgent.Commons.MessageData
         {
             get
             {
-                if (!string.IsNullOrEmpty(SolicitorPostCode))
+                if (SolicitorPostCode?.Trim().Length >= 3)
                 {
-                    // Inward half of the solicitor postcode, with the same short-input failure.
+                    // Inward half of the solicitor postcode, empty for the same short input.
                     return SolicitorPostCode.Trim().Substring(SolicitorPostCode.Trim().Length - 3);
                 }
                 else
@@ -1246,13 +1246,13 @@ namespace TalriLor.IO.Contracts.DesktopAgent.Commons.MessageData
         public string EstateAgentEmail { get; set; }
         /// <summary>
         /// Estate agent postcode split using the same trim-then-last-three rule. The outward half
-        /// throws on trimmed input under three characters.
+        /// is empty for trimmed input under three characters.
         /// </summary>
-        public string EstateAgentPostcodeOutward { get { if (!string.IsNullOrEmpty(EstateAgentPostCode)) { return EstateAgentPostCode.Trim().Substring(0, EstateAgentPostCode.Trim().Length - 3).Trim(); } else { return string.Empty; } } }
+        public string EstateAgentPostcodeOutward { get { if (EstateAgentPostCode?.Trim().Length >= 3) { return EstateAgentPostCode.Trim().Substring(0, EstateAgentPostCode.Trim().Length - 3).Trim(); } else { return string.Empty; } } }
         /// <summary>
-        /// The inward half throws on the same short input.
+        /// The inward half is empty for the same short input.
         /// </summary>
-        public string EstateAgentPostcodeInward { get { if (!string.IsNullOrEmpty(EstateAgentPostCode)) { return EstateAgentPostCode.Trim().Substring(EstateAgentPostCode.Trim().Length - 3); } else { return string.Empty; } } }
+        public string EstateAgentPostcodeInward { get { if (EstateAgentPostCode?.Trim().Length >= 3) { return EstateAgentPostCode.Trim().Substring(EstateAgentPostCode.Trim().Length - 3); } else { return string.Empty; } } }
         public string App2AccountantContactName { get; set; }
         public string App2AccountantCompanyName { get; set; }
         public string App2AccountantAddressLine1 { get; set; }
@@ -2266,18 +2266,17 @@ namespace TalriLor.IO.Contracts.DesktopAgent.Commons.MessageData
                     return string.Empty;
                 }
 
-                // Unlike the other postcode splits, this one does not trim and checks the length
-                // first. A value of three characters or fewer is returned whole as the outward
-                // half and never throws.
-                if (PropertyDetailsPostCode.Length <= 3)
+                // Unlike the other postcode splits, this one checks the length first. A trimmed
+                // value of three characters or fewer is returned whole as the outward half and
+                // never throws.
+                if (PropertyDetailsPostCode.Trim().Length <= 3)
                 {
-                    return PropertyDetailsPostCode;
+                    return PropertyDetailsPostCode.Trim();
                 }
 
-                // Whitespace inside or before the postcode is part of the length. "AB1 2CD " would
-                // take " CD " wrongly... the last three characters "CD " become the inward half
-                // and the rest is trimmed into the outward half.
-                return PropertyDetailsPostCode.Substring(0, PropertyDetailsPostCode.Length - 3).Trim();
+                // The last three characters of the trimmed value are the inward half and the rest
+                // is trimmed into the outward half, so "AB1 2CD " gives "AB1".
+                return PropertyDetailsPostCode.Trim().Substring(0, PropertyDetailsPostCode.Trim().Length - 3).Trim();
             }
         }
 
@@ -2292,12 +2291,12 @@ namespace TalriLor.IO.Contracts.DesktopAgent.Commons.MessageData
 
                 // Short values give an empty inward half, which matches the whole value returned
                 // by PropertyDetailsPostCodeOut.
-                if (PropertyDetailsPostCode.Length <= 3)
+                if (PropertyDetailsPostCode.Trim().Length <= 3)
                 {
                     return string.Empty;
                 }
 
-                return PropertyDetailsPostCode.Substring(this.PropertyDetailsPostCode.Length - 3, 3);
+                return PropertyDetailsPostCode.Trim().Substring(this.PropertyDetailsPostCode.Trim().Length - 3, 3);
             }
         }
 

@@ -151,19 +151,19 @@ namespace TalriLor.IO.Contracts.DesktopAgent.Commons.MessageData
         public decimal ApplicantPreviousEmployer2Salary { get; set; }
 
         /// <summary>
-        /// Returns 0 for null, empty or unparseable input. A decimal point is accepted only when
-        /// the digits after it are zero: "45000.00" gives 45000, but "45000.50" fails and gives 0.
-        /// Thousands separators and signs are not allowed, so "45,000" also gives 0.
+        /// Returns 0 for null, empty or unparseable input. The whole-number part is kept, so
+        /// "45000.50" gives 45000; thousands separators and surrounding spaces are allowed, so
+        /// " 45,000 " gives 45000 too. Signs are not allowed.
         /// </summary>
         private int ConvertToInt(string number)
         {
             if (string.IsNullOrEmpty(number)) return 0;
-            int convertedValue = 0;
+            decimal convertedValue = 0;
             // The invariant culture fixes '.' as the decimal separator, whatever the machine's
             // locale. The return value is ignored because a failed parse already leaves 0 in the
             // out value.
-            int.TryParse(number, NumberStyles.AllowDecimalPoint, NumberFormatInfo.InvariantInfo, out convertedValue);
-            return convertedValue;
+            decimal.TryParse(number, NumberStyles.AllowDecimalPoint | NumberStyles.AllowThousands | NumberStyles.AllowLeadingWhite | NumberStyles.AllowTrailingWhite, NumberFormatInfo.InvariantInfo, out convertedValue);
+            return (int)convertedValue;
         }
 
     }

@@ -98,11 +98,10 @@ namespace TalriLor.IO.Contracts.DesktopAgent.Commons.MessageData
         private readonly Dictionary<string, MortgageSourcingDocument> sourcingDocuments = new Dictionary<string, MortgageSourcingDocument>();
 
         /// <summary>
-        /// The property is get-only, so XmlSerializer and Json.NET can only add to the existing
-        /// dictionary and never replace it. This attribute names a type that is not the
-        /// dictionary's type.
+        /// The property is get-only, so Json.NET can only add to the existing dictionary and never
+        /// replace it. XmlSerializer can't write a dictionary, so it leaves this out.
         /// </summary>
-        [XmlElement(Type = typeof(MortgageSourcingResultDto))]
+        [XmlIgnore]
         public Dictionary<string, MortgageSourcingDocument> SourcingDocuments
         {
             get { return sourcingDocuments; }
