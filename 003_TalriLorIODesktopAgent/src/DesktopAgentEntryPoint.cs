@@ -21,7 +21,7 @@ namespace TalriLor.IO.DesktopAgent
 		{
 			// Setting this switch to false lets the framework use the operating system's default
 			// TLS versions; it must run before any connection is made.
-			AppContext.SetSwitch("DontEnableSystemDefaultTlsVersions", false);
+			AppContext.SetSwitch("Switch.System.Net.DontEnableSystemDefaultTlsVersions", false);
 			AppDomain.CurrentDomain.UnhandledException += CurrentDomainUnhandledException;
 
 			// Ensure that the log is set up
