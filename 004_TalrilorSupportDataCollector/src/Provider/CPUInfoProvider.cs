@@ -12,18 +12,24 @@ namespace Talrilor.SupportDataCollector.Provider
         {
             // One line per processor package reported by WMI, so a dual-socket machine prints two
             // lines.
-            var processorSearcher = new ManagementObjectSearcher("SELECT * FROM Win32_Processor");
-            foreach (var queryObj in processorSearcher.Get())
+            using (var processorSearcher = new ManagementObjectSearcher("SELECT * FROM Win32_Processor"))
+            using (var processors = processorSearcher.Get())
             {
-                writer.WriteLine("CPU ID: {0}", queryObj.Properties["Name"].Value);
+                foreach (var queryObj in processors)
+                {
+                    writer.WriteLine("CPU ID: {0}", queryObj.Properties["Name"].Value);
+                }
             }
 
-            var memorySearcher = new ManagementObjectSearcher("SELECT * FROM Win32_PhysicalMemory");
             long totalMemory = 0;
-            foreach (var queryObj in memorySearcher.Get())
+            using (var memorySearcher = new ManagementObjectSearcher("SELECT * FROM Win32_PhysicalMemory"))
+            using (var modules = memorySearcher.Get())
             {
-                // Capacity is in bytes per module; modules are summed before conversion.
-                totalMemory += Convert.ToInt64(queryObj.Properties["Capacity"].Value);
+                foreach (var queryObj in modules)
+                {
+                    // Capacity is in bytes per module; modules are summed before conversion.
+                    totalMemory += Convert.ToInt64(queryObj.Properties["Capacity"].Value);
+                }
             }
             // Integer division: 17179869184 bytes becomes 16384 MiB.
             totalMemory = totalMemory / 1024 / 1024;

@@ -25,7 +25,11 @@ namespace Talrilor.SupportDataCollector.Provider
                 // then records the error for this section.
                 foreach(var subKeyName in uninstallKey.GetSubKeyNames())
                 {
-                    var applicationName = Convert.ToString(uninstallKey.OpenSubKey(subKeyName).GetValue("DisplayName"));
+                    string applicationName;
+                    using (var subKey = uninstallKey.OpenSubKey(subKeyName))
+                    {
+                        applicationName = Convert.ToString(subKey.GetValue("DisplayName"));
+                    }
                     // Entries without a DisplayName, such as components and updates, are skipped.
                     if(!string.IsNullOrWhiteSpace(applicationName))
                     {
