@@ -109,6 +109,7 @@ namespace TalriLor.Tests.AddIn
         public void ASnippetInsertedAsAReferenceNamesTheTemplate()
         {
             // The category changes again while the templates of the first are still being fetched.
+            var expired = -1;
             WithDialog<InsertSnippetForm>(() => state.DoCommand(new InsertSnippetCommand()), form =>
             {
                 var categories = form.Find<ComboBox>("CategoriesComboBox");
@@ -116,8 +117,19 @@ namespace TalriLor.Tests.AddIn
                 var category = (Category)categories.Items[0];
                 categories.DataSource = new[] { category, new Category { Id = 99, Name = "Empty" } };
                 categories.SelectedIndex = 1;
+
+                // A fetch whose session has expired says so.
+                state.Token = new Token { AccessToken = "expired", RefreshToken = "expired" };
+                expired = ClosingMessageBoxes(() =>
+                {
+                    categories.SelectedIndex = 0;
+                    WaitUntil(() => !form.UseWaitCursor);
+                });
                 form.Close();
             });
+            Assert.Equal(1, expired);
+            state.DoCommand(new SetAuthenticationStateCommand(true, "Demo User"));
+            state.DoCommand(new SetAuthenticationTokenCommand(IoStandIn.SignIn()));
             InsertSnippet("Reference");
 
             var snippet = document.ContentControls.Cast<ContentControl>().Last();

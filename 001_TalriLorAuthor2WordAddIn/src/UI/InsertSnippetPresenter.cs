@@ -2,6 +2,7 @@ using System;
 using System.Windows.Forms;
 using TalriLor.Author2.WordAddIn.API;
 using TalriLor.Author2.WordAddIn.API.Commands;
+using TalriLor.Author2.WordAddIn.Properties;
 using ServiceLocator = TalriLor.Author2.WordAddIn.API.ServiceLocator;
 
 namespace TalriLor.Author2.WordAddIn.UI
@@ -112,6 +113,11 @@ namespace TalriLor.Author2.WordAddIn.UI
       }
 
       Response<TemplateCollection> result = (Response<TemplateCollection>)e.Result;
+      if (!result.IsSuccessful)
+      {
+        MessageBox.Show(result.Message, Resources.AddInTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
+        return;
+      }
 
       view.Templates.DataSource = result.Data.Items;
     }
