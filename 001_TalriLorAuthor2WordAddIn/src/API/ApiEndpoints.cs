@@ -111,7 +111,7 @@ namespace TalriLor.Author2.WordAddIn.API
 
     public interface IWebApiRestClient
     {
-        Response<string> GetTemplate(GetTemplateRequest getTemplateListRequest);
+        Response<string> GetTemplate(GetTemplateRequest getTemplateRequest);
         Response<SaveResponse> Save(SaveRequest request);
         Response<SchemaResponse> Schema(SchemaRequest request);
         Response<Dictionary<string, Dictionary<string, string>>> Formats(FormatsRequest request);

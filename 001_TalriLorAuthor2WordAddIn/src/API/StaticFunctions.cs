@@ -6,7 +6,6 @@ using System.Text.RegularExpressions;
 using System.Windows.Forms;
 
 using Word = Microsoft.Office.Interop.Word;
-using Xml = Microsoft.Office.Core;
 using Office = Microsoft.Office.Tools;
 
 namespace TalriLor.Author2.WordAddIn.API

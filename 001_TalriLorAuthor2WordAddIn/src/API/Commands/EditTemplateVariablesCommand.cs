@@ -2,7 +2,7 @@ using TalriLor.Author2.WordAddIn.Model;
 using TalriLor.Author2.WordAddIn.Properties;
 using Microsoft.Office.Interop.Word;
 using System.Windows.Forms;
-using IoForm = TalriLor.Author2.WordAddIn.UI.EditTemplateVariablesForm;
+using TalriLor.Author2.WordAddIn.UI;
 
 namespace TalriLor.Author2.WordAddIn.API.Commands
 {
@@ -24,7 +24,7 @@ namespace TalriLor.Author2.WordAddIn.API.Commands
 			var metadata = addInState.GetActiveDocumentMetaData();
 
 			VariableModel variableModel = VariableModel.FromMetadata(metadata);
-			using (IoForm editVariables = new IoForm(variableModel))
+			using (EditTemplateVariablesForm editVariables = new EditTemplateVariablesForm(variableModel))
 			{
 				editVariables.ShowDialog();
 			}

@@ -44,10 +44,10 @@ namespace TalriLor.Author2.WordAddIn.API.Commands
             // Opened hidden and kept out of recent files, so it is read only for its metadata.
             Word.Document templateDoc = wordDocuments.OpenNoRepairDialog(filePath, false, AddToRecentFiles: false, Visible: false, OpenAndRepair: false);
             
-            var newTag = new Dictionary<string,string>();
-            foreach (KeyValuePair<string, string> metaData in state.MetaData[templateDoc])
+            var newTags = new Dictionary<string,string>();
+            foreach (KeyValuePair<string, string> entry in state.MetaData[templateDoc])
             {
-                string key = metaData.Key;
+                string key = entry.Key;
                 // Keys starting with '__' are document-level settings and are not copied, so the
                 // target keeps its own.
                 if (!key.StartsWith("__"))
@@ -56,17 +56,17 @@ namespace TalriLor.Author2.WordAddIn.API.Commands
                     {
                         // The part before the first ':' is the construct's tag; one new tag is
                         // allocated per source tag and reused for all its keys.
-                        string destId = key.Substring(0, key.IndexOf(':'));
-                        if (!newTag.ContainsKey(destId))
+                        string sourceTag = key.Substring(0, key.IndexOf(':'));
+                        if (!newTags.ContainsKey(sourceTag))
                         {
                             string tag = InsertDocumentConstructCommand.AllocateTag(state, document);
-                            newTag.Add(destId, tag);
+                            newTags.Add(sourceTag, tag);
                         }
                         // Replace changes every occurrence of the old tag in the key, not only the
                         // prefix.
-                        key = key.Replace(destId, newTag[destId]);
+                        key = key.Replace(sourceTag, newTags[sourceTag]);
                     }
-                    state.MetaData[document].Add(key, metaData.Value);
+                    state.MetaData[document].Add(key, entry.Value);
                 }
             }
 
@@ -81,9 +81,9 @@ namespace TalriLor.Author2.WordAddIn.API.Commands
             {
                 foreach (Word.ContentControl control in ((Word.Range) storyRange).ContentControls)
                 {
-                    if (newTag.ContainsKey(control.Tag))
+                    if (newTags.ContainsKey(control.Tag))
                     {
-                        control.Tag = newTag[control.Tag];
+                        control.Tag = newTags[control.Tag];
                     }
                 }
             }

@@ -2,7 +2,7 @@ using TalriLor.Author2.WordAddIn.Model;
 using TalriLor.Author2.WordAddIn.Properties;
 using Microsoft.Office.Interop.Word;
 using System.Windows.Forms;
-using IoForm = TalriLor.Author2.WordAddIn.UI.InsertChartForm;
+using TalriLor.Author2.WordAddIn.UI;
 
 namespace TalriLor.Author2.WordAddIn.API.Commands
 {
@@ -21,7 +21,7 @@ namespace TalriLor.Author2.WordAddIn.API.Commands
 				return;
 			}
 
-			using (IoForm insertChart = new IoForm(ChartModel))
+			using (InsertChartForm insertChart = new InsertChartForm(ChartModel))
 			{
 				insertChart.ShowDialog();
 			}

@@ -86,8 +86,7 @@ namespace TalriLor.Author2.WordAddIn.API.Commands
         {
             Check.IsNotNullOrWhiteSpace(chartModel.CategoryExpression, "expr was null or whitespace");
             Check.IsNotNull(chartModel.Name, "name was null");
-            ICommand insertCommand = new InsertDocumentConstructCommand {metaData = chartModel.ToMetadata()};
-            return insertCommand;
+            return new InsertDocumentConstructCommand {metaData = chartModel.ToMetadata()};
         }
 
         public static ICommand CreateImage(string name, string expr)
@@ -108,8 +107,7 @@ namespace TalriLor.Author2.WordAddIn.API.Commands
         {
             Check.IsNotNullOrWhiteSpace(model.Expression, "expr was null or whitespace");
             Check.IsNotNull(model.Name, "name was null");
-            InsertDocumentConstructCommand insertCommand = new InsertDocumentConstructCommand {metaData = model.ToMetadata()};
-            return insertCommand;
+            return new InsertDocumentConstructCommand {metaData = model.ToMetadata()};
         }
 
 

@@ -13,8 +13,7 @@ namespace TalriLor.Author2.WordAddIn.API.Commands
             var state = ServiceLocator.AddInState;
             Check.IsTrue(!state.IsLoggedIn, "State error. Login requested when already logged in."); 
 
-            var web = ServiceLocator.AuthClient;
-            Response<Token> response = web.RequestToken();
+            Response<Token> response = ServiceLocator.AuthClient.RequestToken();
 
             if (response.IsSuccessful)
             {

@@ -92,9 +92,7 @@ namespace TalriLor.Author2.WordAddIn.API.Commands
 			Check.IsNotNullOrWhiteSpace(tag, "tag was null or whitespace");
 			Check.IsNotNullOrWhiteSpace(keyName, "keyName was null or whitespace");
 
-			var key = $"{tag}:{keyName}";
-
-			return key;
+			return $"{tag}:{keyName}";
 		}
 	}
 }

@@ -39,7 +39,7 @@ namespace TalriLor.Author2.WordAddIn.API.Expression
 				{
 					// The branch is copied with a new Id, so Ids of filtered branch nodes differ
 					// from the source tree; leaves are returned as they are, with their Ids.
-					var childNode = new ExpTreeNode
+					var branchCopy = new ExpTreeNode
 					{
 						Text = node.Text,
 						Display = node.Display,
@@ -49,13 +49,13 @@ namespace TalriLor.Author2.WordAddIn.API.Expression
 					};
 
 					// Recursive call
-					childNode.Children.AddRange(GetValidNodes(node.Children, recursionCount + 1));
+					branchCopy.Children.AddRange(GetValidNodes(node.Children, recursionCount + 1));
 
 					// If the recursion means all the children of that node have
 					// been filtered out; remove it..
-					if (childNode.Children.Any())
+					if (branchCopy.Children.Any())
 					{
-						yield return childNode;
+						yield return branchCopy;
 					}
 				}
 

@@ -52,8 +52,7 @@ namespace TalriLor.Author2.WordAddIn.API.Expression
 
             // Builds an absolute path, e.g. a root "Client" with child "Name" gives
             // "/Client/Name".
-            var expr = "/" + String.Join("/", stack.Reverse().Select(s => s.Text));
-            return expr;
+            return "/" + String.Join("/", stack.Reverse().Select(s => s.Text));
         }
 
         public string GetDatatypeForExpression(List<ExpTreeNode> roots, string expression)

@@ -104,10 +104,9 @@ namespace TalriLor.Author2.WordAddIn.API.Expression
                         Datatype = nodeType
                     };
 
-                    bool isCollection = IsCollectionNode(childNode);
                     // The flag is set on the parent, meaning its children are grouped as a
                     // collection; the last child processed decides it.
-                    treeNode.IsCollection = isCollection;
+                    treeNode.IsCollection = IsCollectionNode(childNode);
                     treeNode.Children.Add(newExpTreeNode);
 
                     ProcessElement(childNode, newExpTreeNode);
@@ -139,8 +138,7 @@ namespace TalriLor.Author2.WordAddIn.API.Expression
 
             //set if the parent node is a collection
             // answers the question 'Are my children bunched together as part of collection?'
-            var isCollection = IsCollectionNode(childNode);
-            treeNode.IsCollection = isCollection;
+            treeNode.IsCollection = IsCollectionNode(childNode);
 
             treeNode.Children.Add(newExpTreeNode);
 

@@ -1,8 +1,6 @@
 using System.Collections.Generic;
 using System.IO;
-using System.IO.IsolatedStorage;
 using System.Reflection;
-using Microsoft.Win32;
 using RestSharp;
 
 namespace TalriLor.Author2.WordAddIn.API.Impl
@@ -55,19 +53,19 @@ namespace TalriLor.Author2.WordAddIn.API.Impl
 
     public void ClearCachedFormats()
     {
-      var cachedSchemaPath = GetCachedFormatsPath();
-      if (File.Exists(cachedSchemaPath))
+      var cachedFormatsPath = GetCachedFormatsPath();
+      if (File.Exists(cachedFormatsPath))
       {
-        File.Delete(cachedSchemaPath);
+        File.Delete(cachedFormatsPath);
       }
     }
 
     private bool GetCachedFormats(out Dictionary<string, Dictionary<string, string>> formats)
     {
       formats = new Dictionary<string, Dictionary<string, string>>();
-      var cachedSchemaPath = GetCachedFormatsPath();
+      var cachedFormatsPath = GetCachedFormatsPath();
 
-      if (File.Exists(cachedSchemaPath))
+      if (File.Exists(cachedFormatsPath))
       {
         using (StreamReader reader = new StreamReader(GetCachedFormatsPath()))
         {

@@ -98,8 +98,8 @@ namespace TalriLor.Author2.WordAddIn.API.Impl
       var assemblyVersion = Assembly.GetExecutingAssembly().GetName().Version;
       // The assembly version is part of the file name, so an upgrade fetches a fresh schema
       // instead of reading an old cache.
-      var schemaFileNAme = string.Format("{0}_{1}.xsd", SchemaFile, assemblyVersion);
-      return Path.Combine(StaticFunctions.GetApplicationDirectory(), schemaFileNAme);
+      var schemaFileName = string.Format("{0}_{1}.xsd", SchemaFile, assemblyVersion);
+      return Path.Combine(StaticFunctions.GetApplicationDirectory(), schemaFileName);
     }
 
     private bool GetCachedSchema(out XmlDocument cachedSchema)
@@ -136,9 +136,7 @@ namespace TalriLor.Author2.WordAddIn.API.Impl
       // Callers check login first; this makes a direct call without a session fail loudly.
       Check.IsTrue(addin.IsLoggedIn, "User was not logged in");
 
-      var accessToken = addin.Token;
-
-      var response = client.Schema(SchemaRequest.Create(accessToken));
+      var response = client.Schema(SchemaRequest.Create(addin.Token));
 
       if (!response.IsSuccessful)
       {

@@ -106,18 +106,18 @@ namespace TalriLor.Author2.WordAddIn.API.Impl
 			return Execute<TemplateCollection>(client, restRequest, templateListRequest.Token);
 		}
 
-		public Response<string> GetTemplate(GetTemplateRequest getTemplateListRequest)
+		public Response<string> GetTemplate(GetTemplateRequest getTemplateRequest)
 		{
-			var restRequest = new RestRequest(String.Format(EndpointOpenXmlGetTemplate, getTemplateListRequest.TemplateId), Method.GET);
+			var restRequest = new RestRequest(String.Format(EndpointOpenXmlGetTemplate, getTemplateRequest.TemplateId), Method.GET);
 			var client = new RestClient(ServiceLocator.EnvironmentProvider.Selected.WebApiUrl)
 			{
-				Authenticator = new IoAuthenticator(getTemplateListRequest.Token.AccessToken, getTemplateListRequest.Token.TokenType),
+				Authenticator = new IoAuthenticator(getTemplateRequest.Token.AccessToken, getTemplateRequest.Token.TokenType),
 				UserAgent = UserAgent.GetUserAgent()
 			};
 
 			// Returns the raw body and bytes with no deserialisation, which suits the template
 			// download.
-			return Execute(client, restRequest, getTemplateListRequest.Token);
+			return Execute(client, restRequest, getTemplateRequest.Token);
 		}
 
 		/// <summary>
@@ -133,12 +133,12 @@ namespace TalriLor.Author2.WordAddIn.API.Impl
 			{
 				// try to re-authenticate using the refresh token; a refused one leaves the 401 to sign
 				// the user out
-				var refreshToken = ServiceLocator.AuthClient.RefreshToken(token);
-				if (!refreshToken.IsSuccessful)
+				var refreshResponse = ServiceLocator.AuthClient.RefreshToken(token);
+				if (!refreshResponse.IsSuccessful)
 				{
 					return ParseSimpleResponse(response, token);
 				}
-				token = refreshToken.Data;
+				token = refreshResponse.Data;
 				// The renewed token is stored in add-in state before the retry, so other requests
 				// pick it up even if this retry fails.
 				ServiceLocator.AddInState.DoCommand(new SetAuthenticationTokenCommand(token));
@@ -167,12 +167,12 @@ namespace TalriLor.Author2.WordAddIn.API.Impl
 			{
 
 				// try to re-authenticate using the refresh token
-				var refreshToken = ServiceLocator.AuthClient.RefreshToken(token);
-				if (!refreshToken.IsSuccessful)
+				var refreshResponse = ServiceLocator.AuthClient.RefreshToken(token);
+				if (!refreshResponse.IsSuccessful)
 				{
 					return ParseResponse(response, token);
 				}
-				token = refreshToken.Data;
+				token = refreshResponse.Data;
 				ServiceLocator.AddInState.DoCommand(new SetAuthenticationTokenCommand(token));
 
 				// remove the old Bearer token!!!!
@@ -216,13 +216,13 @@ namespace TalriLor.Author2.WordAddIn.API.Impl
 				if (response.StatusCode == HttpStatusCode.Unauthorized)
 				{
 					// try to re-authenticate using the refresh token
-					var refreshToken = ServiceLocator.AuthClient.RefreshToken(token);
-					if (!refreshToken.IsSuccessful)
+					var refreshResponse = ServiceLocator.AuthClient.RefreshToken(token);
+					if (!refreshResponse.IsSuccessful)
 					{
 						action(ParseResponse(response, token));
 						return;
 					}
-					token = refreshToken.Data;
+					token = refreshResponse.Data;
 					ServiceLocator.AddInState.DoCommand(new SetAuthenticationTokenCommand(token));
 
 					RemoveParameter(request, "Authorization");
