@@ -76,7 +76,7 @@ namespace TalriLor.Tests.AddIn
                 add.PerformClick();
                 Assert.Equal(new[] { 0, 1, 2 }, model.SeriesDefinitions.Select(s => s.Index));
 
-                form.Find<ListBox>("SeriesGrid").SelectedIndex = 1;
+                form.Find<ListBox>("SeriesListBox").SelectedIndex = 1;
                 remove.PerformClick();
                 Assert.Equal(new[] { 0, 1 }, model.SeriesDefinitions.Select(s => s.Index));
                 remove.PerformClick();

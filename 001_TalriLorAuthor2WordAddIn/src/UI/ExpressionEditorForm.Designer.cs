@@ -4,7 +4,7 @@ namespace TalriLor.Author2.WordAddIn.UI
     {
         private System.ComponentModel.IContainer components = null;
         private ExpressionEditorControl MainExpressionEditor;
-        private System.Windows.Forms.Label InsertConditionLabel;
+        private System.Windows.Forms.Label ExpressionLabel;
         private System.Windows.Forms.Button UpdateButton;
         private System.Windows.Forms.Button CancelDialogButton;
 
@@ -20,7 +20,7 @@ namespace TalriLor.Author2.WordAddIn.UI
         private void InitializeComponent()
         {
             this.MainExpressionEditor = new TalriLor.Author2.WordAddIn.UI.ExpressionEditorControl();
-            this.InsertConditionLabel = new System.Windows.Forms.Label();
+            this.ExpressionLabel = new System.Windows.Forms.Label();
             this.UpdateButton = new System.Windows.Forms.Button();
             this.CancelDialogButton = new System.Windows.Forms.Button();
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).BeginInit();
@@ -42,14 +42,14 @@ namespace TalriLor.Author2.WordAddIn.UI
             this.MainExpressionEditor.SortModel = null;
             this.MainExpressionEditor.TabIndex = 1;
             // 
-            // InsertConditionLabel
+            // ExpressionLabel
             // 
-            this.InsertConditionLabel.AutoSize = true;
-            this.InsertConditionLabel.Location = new System.Drawing.Point(7, 14);
-            this.InsertConditionLabel.Name = "InsertConditionLabel";
-            this.InsertConditionLabel.Size = new System.Drawing.Size(61, 13);
-            this.InsertConditionLabel.TabIndex = 4;
-            this.InsertConditionLabel.Text = "Expression:";
+            this.ExpressionLabel.AutoSize = true;
+            this.ExpressionLabel.Location = new System.Drawing.Point(7, 14);
+            this.ExpressionLabel.Name = "ExpressionLabel";
+            this.ExpressionLabel.Size = new System.Drawing.Size(61, 13);
+            this.ExpressionLabel.TabIndex = 4;
+            this.ExpressionLabel.Text = "Expression:";
             // 
             // UpdateButton
             // 
@@ -80,7 +80,7 @@ namespace TalriLor.Author2.WordAddIn.UI
             this.ClientSize = new System.Drawing.Size(574, 212);
             this.Controls.Add(this.UpdateButton);
             this.Controls.Add(this.CancelDialogButton);
-            this.Controls.Add(this.InsertConditionLabel);
+            this.Controls.Add(this.ExpressionLabel);
             this.Controls.Add(this.MainExpressionEditor);
             this.MaximizeBox = false;
             this.MinimizeBox = false;
@@ -89,7 +89,7 @@ namespace TalriLor.Author2.WordAddIn.UI
             this.Text = "Edit expression";
             this.WindowTitle = "Edit expression";
             this.Controls.SetChildIndex(this.MainExpressionEditor, 0);
-            this.Controls.SetChildIndex(this.InsertConditionLabel, 0);
+            this.Controls.SetChildIndex(this.ExpressionLabel, 0);
             this.Controls.SetChildIndex(this.CancelDialogButton, 0);
             this.Controls.SetChildIndex(this.UpdateButton, 0);
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using TalriLor.Author2.WordAddIn.API;
 using TalriLor.Author2.WordAddIn.API.Expression;
-using ViewType = TalriLor.Author2.WordAddIn.API.Expression.ViewType;
 using Word = Microsoft.Office.Interop.Word;
 
 namespace TalriLor.Author2.WordAddIn.UI
@@ -14,7 +13,7 @@ namespace TalriLor.Author2.WordAddIn.UI
         /// Control types whose metadata holds an "expr" entry; the nearest such ancestor scopes
         /// what the picker shows.
         /// </summary>
-        private readonly List<string> hasExpression = new List<string>(){"repeater", "group-repeater", "select-prompt"};
+        private readonly List<string> controlTypesWithExpression = new List<string>(){"repeater", "group-repeater", "select-prompt"};
 
         public ExpressionPickerForm()
         {
@@ -27,8 +26,8 @@ namespace TalriLor.Author2.WordAddIn.UI
         /// </summary>
         public ExpressionPickerForm(ViewType viewType, bool insert, string[] dataTypes = null) : this()
         {
-            var parentControl = GetParentContext(GetParentControl(insert));
-            new ExpressionPickerPresenter(this, viewType, parentControl, dataTypes);
+            var parentContext = GetParentContext(GetParentControl(insert));
+            new ExpressionPickerPresenter(this, viewType, parentContext, dataTypes);
         }
 
         public ExpressionPickerForm(ViewType viewType, ControlContext context, string[] dataTypes = null) : this()
@@ -44,7 +43,7 @@ namespace TalriLor.Author2.WordAddIn.UI
 
         /// <summary>
         /// Walks up the content control chain to the nearest control whose metadata type is listed
-        /// in hasExpression. Returns an empty context at the top of the chain, or if Word throws a
+        /// in controlTypesWithExpression. Returns an empty context at the top of the chain, or if Word throws a
         /// COM exception on the way.
         /// </summary>
         private ControlContext GetParentContext(Word.ContentControl parentControl)
@@ -69,7 +68,7 @@ namespace TalriLor.Author2.WordAddIn.UI
                     {
                         var parentControlType = metaTags[typeRef];
 
-                        if (hasExpression.Contains(parentControlType))
+                        if (controlTypesWithExpression.Contains(parentControlType))
                         {
                             var exprRef = GetTagPropertyRef(parentTag, "expr");
                             return new ControlContext() {ParentExpression = metaTags[exprRef], ParentControlType = parentControlType};
@@ -112,8 +111,8 @@ namespace TalriLor.Author2.WordAddIn.UI
         #region events
 
         /// <summary>
-        /// These events are raised with this form as sender and null args, so handlers must not
-        /// read e.
+        /// InsertClick and CancelClick are raised with this form as sender and null args, so their
+        /// handlers must not read e.
         /// </summary>
         public event EventHandler InsertClick;
 

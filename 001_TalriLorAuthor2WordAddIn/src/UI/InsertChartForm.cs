@@ -17,7 +17,7 @@ namespace TalriLor.Author2.WordAddIn.UI
         private IContainer components;
         private Label label1;
         private Button CategoryExpressionPickerButton;
-        private Label FormatLabel;
+        private Label ChartTypeLabel;
         private ComboBox ChartTypeComboBox;
         private Label label2;
         private TextBox CategoryLabelExpressionTextBox;
@@ -32,7 +32,7 @@ namespace TalriLor.Author2.WordAddIn.UI
         private Button RemoveSeriesButton;
         private CheckBox LabelAsString;
         private TextBox CategoryExpressionTextBox;
-        private ListBox SeriesGrid;
+        private ListBox SeriesListBox;
         private BindingSource seriesDefinitionsBindingSource;
         private BindingSource chartModelBindingSource;
         private Button AdvancedButton;
@@ -192,7 +192,7 @@ namespace TalriLor.Author2.WordAddIn.UI
         /// Wired to SelectedValueChanged on the list box, so it also runs when binding changes the
         /// current series.
         /// </summary>
-        private void SeriesGrid_SelectionChanged(object sender, EventArgs e)
+        private void SeriesListBox_SelectedValueChanged(object sender, EventArgs e)
         {
             ManagedExceptionWrapper.Wrap(() =>
             {
@@ -275,7 +275,7 @@ namespace TalriLor.Author2.WordAddIn.UI
             this.components = new System.ComponentModel.Container();
             this.label1 = new System.Windows.Forms.Label();
             this.CategoryExpressionPickerButton = new System.Windows.Forms.Button();
-            this.FormatLabel = new System.Windows.Forms.Label();
+            this.ChartTypeLabel = new System.Windows.Forms.Label();
             this.ChartTypeComboBox = new System.Windows.Forms.ComboBox();
             this.chartModelBindingSource = new System.Windows.Forms.BindingSource(this.components);
             this.label2 = new System.Windows.Forms.Label();
@@ -291,7 +291,7 @@ namespace TalriLor.Author2.WordAddIn.UI
             this.RemoveSeriesButton = new System.Windows.Forms.Button();
             this.LabelAsString = new System.Windows.Forms.CheckBox();
             this.CategoryExpressionTextBox = new System.Windows.Forms.TextBox();
-            this.SeriesGrid = new System.Windows.Forms.ListBox();
+            this.SeriesListBox = new System.Windows.Forms.ListBox();
             this.seriesDefinitionsBindingSource = new System.Windows.Forms.BindingSource(this.components);
             this.AdvancedButton = new System.Windows.Forms.Button();
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).BeginInit();
@@ -320,15 +320,15 @@ namespace TalriLor.Author2.WordAddIn.UI
             this.CategoryExpressionPickerButton.UseVisualStyleBackColor = true;
             this.CategoryExpressionPickerButton.Click += new System.EventHandler(this.CategoryExpressionPickerButton_Click);
             // 
-            // FormatLabel
+            // ChartTypeLabel
             // 
-            this.FormatLabel.AutoSize = true;
-            this.FormatLabel.Location = new System.Drawing.Point(56, 34);
-            this.FormatLabel.Name = "FormatLabel";
-            this.FormatLabel.Size = new System.Drawing.Size(62, 13);
-            this.FormatLabel.TabIndex = 5;
-            this.FormatLabel.Tag = "The type of graphical display e.g. Bar, Pie, Line etc.";
-            this.FormatLabel.Text = "Chart Type:";
+            this.ChartTypeLabel.AutoSize = true;
+            this.ChartTypeLabel.Location = new System.Drawing.Point(56, 34);
+            this.ChartTypeLabel.Name = "ChartTypeLabel";
+            this.ChartTypeLabel.Size = new System.Drawing.Size(62, 13);
+            this.ChartTypeLabel.TabIndex = 5;
+            this.ChartTypeLabel.Tag = "The type of graphical display e.g. Bar, Pie, Line etc.";
+            this.ChartTypeLabel.Text = "Chart Type:";
             // 
             // ChartTypeComboBox
             // 
@@ -479,17 +479,17 @@ namespace TalriLor.Author2.WordAddIn.UI
             this.CategoryExpressionTextBox.TabIndex = 3;
             this.CategoryExpressionTextBox.Tag = "";
             // 
-            // SeriesGrid
+            // SeriesListBox
             // 
-            this.SeriesGrid.DataSource = this.seriesDefinitionsBindingSource;
-            this.SeriesGrid.DisplayMember = "Name";
-            this.SeriesGrid.FormattingEnabled = true;
-            this.SeriesGrid.Location = new System.Drawing.Point(124, 102);
-            this.SeriesGrid.Name = "SeriesGrid";
-            this.SeriesGrid.Size = new System.Drawing.Size(342, 82);
-            this.SeriesGrid.TabIndex = 8;
-            this.SeriesGrid.Tag = "";
-            this.SeriesGrid.SelectedValueChanged += new System.EventHandler(this.SeriesGrid_SelectionChanged);
+            this.SeriesListBox.DataSource = this.seriesDefinitionsBindingSource;
+            this.SeriesListBox.DisplayMember = "Name";
+            this.SeriesListBox.FormattingEnabled = true;
+            this.SeriesListBox.Location = new System.Drawing.Point(124, 102);
+            this.SeriesListBox.Name = "SeriesListBox";
+            this.SeriesListBox.Size = new System.Drawing.Size(342, 82);
+            this.SeriesListBox.TabIndex = 8;
+            this.SeriesListBox.Tag = "";
+            this.SeriesListBox.SelectedValueChanged += new System.EventHandler(this.SeriesListBox_SelectedValueChanged);
             // 
             // seriesDefinitionsBindingSource
             // 
@@ -512,7 +512,7 @@ namespace TalriLor.Author2.WordAddIn.UI
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(508, 398);
             this.Controls.Add(this.AdvancedButton);
-            this.Controls.Add(this.SeriesGrid);
+            this.Controls.Add(this.SeriesListBox);
             this.Controls.Add(this.CategoryExpressionTextBox);
             this.Controls.Add(this.LabelAsString);
             this.Controls.Add(this.RemoveSeriesButton);
@@ -527,7 +527,7 @@ namespace TalriLor.Author2.WordAddIn.UI
             this.Controls.Add(this.label2);
             this.Controls.Add(this.CategoryLabelExpressionTextBox);
             this.Controls.Add(this.ChartTypeComboBox);
-            this.Controls.Add(this.FormatLabel);
+            this.Controls.Add(this.ChartTypeLabel);
             this.Controls.Add(this.CategoryExpressionPickerButton);
             this.Controls.Add(this.label1);
             this.MaximizeBox = false;
@@ -538,7 +538,7 @@ namespace TalriLor.Author2.WordAddIn.UI
             this.Load += new System.EventHandler(this.InsertChartForm_Load);
             this.Controls.SetChildIndex(this.label1, 0);
             this.Controls.SetChildIndex(this.CategoryExpressionPickerButton, 0);
-            this.Controls.SetChildIndex(this.FormatLabel, 0);
+            this.Controls.SetChildIndex(this.ChartTypeLabel, 0);
             this.Controls.SetChildIndex(this.ChartTypeComboBox, 0);
             this.Controls.SetChildIndex(this.CategoryLabelExpressionTextBox, 0);
             this.Controls.SetChildIndex(this.label2, 0);
@@ -553,7 +553,7 @@ namespace TalriLor.Author2.WordAddIn.UI
             this.Controls.SetChildIndex(this.RemoveSeriesButton, 0);
             this.Controls.SetChildIndex(this.LabelAsString, 0);
             this.Controls.SetChildIndex(this.CategoryExpressionTextBox, 0);
-            this.Controls.SetChildIndex(this.SeriesGrid, 0);
+            this.Controls.SetChildIndex(this.SeriesListBox, 0);
             this.Controls.SetChildIndex(this.AdvancedButton, 0);
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.chartModelBindingSource)).EndInit();
