@@ -45,9 +45,9 @@ namespace TalriLor.Author2.WordAddIn.UI
         {
             var model = this.view.SortModel ?? new Model.SortModel();
             model.Expression = this.view.Expression;
-            using (var sortAspect = new SortEditorForm(model))
+            using (var sortForm = new SortEditorForm(model))
             {
-                sortAspect.ShowDialog();
+                sortForm.ShowDialog();
             }
         }
 

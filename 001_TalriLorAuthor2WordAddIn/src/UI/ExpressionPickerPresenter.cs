@@ -5,23 +5,21 @@ using System.Windows.Forms;
 using TalriLor.Author2.WordAddIn.API;
 using TalriLor.Author2.WordAddIn.API.Expression;
 using TalriLor.Author2.WordAddIn.Properties;
-using Microsoft.Office.Interop.Word;
 using Color = System.Drawing.Color;
-using Document = Microsoft.Office.Interop.Word.Document;
 
 namespace TalriLor.Author2.WordAddIn.UI
 {
     // ReSharper disable once InconsistentNaming
+    /// <summary>
+    /// Drives the picker. It fills the view's tree from the schema and, on close, leaves
+    /// Expression, ElementName and Datatype on the view for the caller. The presenter is kept
+    /// alive only by the handlers it attaches to the view.
+    /// </summary>
     public class ExpressionPickerPresenter
     {
-        /// <summary>
-        /// Drives the picker. It fills the view's tree from the schema and, on close, leaves
-        /// Expression, ElementName and Datatype on the view for the caller. The presenter is kept
-        /// alive only by the handlers it attaches to the view.
-        /// </summary>
         private readonly IExpressionPickerView expressionPickerView;
         private readonly TreeView treeView;
-        private List<ExpTreeNode> tree;
+        private List<ExpTreeNode> contextExtendedTree;
         private readonly ViewType viewType;
         private readonly ControlContext context;
         private readonly string[] dataTypes;
@@ -129,7 +127,7 @@ namespace TalriLor.Author2.WordAddIn.UI
                 // Function nodes carry their expression text directly. Other nodes are generated
                 // by Id from the stored, context-extended tree, not from the filtered display
                 // tree.
-                var code =  tag.IsFunc ? tag.Expression : new ExpressionCodeGenerator().GenerateExpression(tree ,tag.Id, isRelative);
+                var code =  tag.IsFunc ? tag.Expression : new ExpressionCodeGenerator().GenerateExpression(contextExtendedTree ,tag.Id, isRelative);
                 
                 expressionPickerView.Expression = code;
                 // Falls back to the display name when the code has no last text component.
@@ -155,7 +153,7 @@ namespace TalriLor.Author2.WordAddIn.UI
             ManagedExceptionWrapper.Wrap(() =>
             {
                 // Kept for code generation on insert.
-                this.tree = new AddContextSpecificNodes(context).Apply(tree);
+                contextExtendedTree = new AddContextSpecificNodes(context).Apply(tree);
 
                 Check.IsNotNull(ServiceLocator.AddInState.GetActiveDocument(), "Active document should not be null");
 
@@ -165,9 +163,9 @@ namespace TalriLor.Author2.WordAddIn.UI
 
                 var filteredByDataType = dataTypes != null ? new DataTypeFilteredView(dataTypes).Apply(filteredByParent) : filteredByParent;
 
-                var filteredByParentControlType = new AddContextSpecificNodes(context).Apply(filteredByDataType);
+                var withContextNodes = new AddContextSpecificNodes(context).Apply(filteredByDataType);
 
-                foreach (var item in filteredByParentControlType)
+                foreach (var item in withContextNodes)
                 {
                     var root = treeView.Nodes.Add(item.Display);
                     root.Tag = new ElementTag(item.Id, item.Datatype) {IsFunc = item.IsFunc, Expression = item.Text, Display = item.Display};
@@ -206,29 +204,29 @@ namespace TalriLor.Author2.WordAddIn.UI
             // collections are pruned. Returns whether any child was added.
             var added = false;
 
-            foreach (var ExpTreeNode in item.Children)
+            foreach (var childItem in item.Children)
             {
-                var childNode = new TreeNode(ExpTreeNode.Display);
+                var childNode = new TreeNode(childItem.Display);
                 
-                if (ExpTreeNode.IsCollection)
+                if (childItem.IsCollection)
                 {
                     childNode.ImageKey = "collection";
                     childNode.SelectedImageKey = "collection";
                 }
-                else if (ExpTreeNode.IsLeaf)
+                else if (childItem.IsLeaf)
                 {
                     childNode.ImageKey = "leaf";
                     childNode.SelectedImageKey = "leaf";
                 }
 
-                SetNodeImage(ExpTreeNode, childNode);
-                childNode.Tag = new ElementTag(ExpTreeNode.Id, ExpTreeNode.Datatype){ IsFunc = ExpTreeNode.IsFunc, Expression = ExpTreeNode.Text, Display = ExpTreeNode.Display};
+                SetNodeImage(childItem, childNode);
+                childNode.Tag = new ElementTag(childItem.Id, childItem.Datatype){ IsFunc = childItem.IsFunc, Expression = childItem.Text, Display = childItem.Display};
 
                 // Children are built first, because their result decides whether this child is
                 // kept.
-                var childrenDoCountain = ProcessNode(childNode, ExpTreeNode);
+                var hasKeptChildren = ProcessNode(childNode, childItem);
 
-                if ((childrenDoCountain) || (viewType == ViewType.Collection && item.IsCollection) || (viewType == ViewType.Leaf))
+                if ((hasKeptChildren) || (viewType == ViewType.Collection && item.IsCollection) || (viewType == ViewType.Leaf))
                 {
                     node.Nodes.Add(childNode);
                     added = true;

@@ -186,14 +186,14 @@ namespace TalriLor.Author2.WordAddIn.UI
         private void SetSeriesDetails()
         {
             // Line charts get a value axis. Every other chart type gets a category axis.
-            var translation = ChartAxisType.Single;
+            var axisType = ChartAxisType.Single;
 
             if (new[] {"Line", "Line3D"}.Contains(model.ChartType))
             {
-                translation = ChartAxisType.Multiple;
+                axisType = ChartAxisType.Multiple;
             }
 
-            view.SetSeriesDetails(translation);
+            view.SetSeriesDetails(axisType);
         }
 
         void view_CategoryLabelExpressionPick(object sender, EventArgs e)

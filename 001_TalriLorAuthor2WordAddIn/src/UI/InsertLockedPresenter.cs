@@ -17,19 +17,19 @@ namespace TalriLor.Author2.WordAddIn.UI
 
         #endregion
 
-        public InsertLockedPresenter(IInsertNameView insertNameForm)
+        public InsertLockedPresenter(IInsertNameView insertNameView)
         {
             // Throws when given no view, because every handler below dereferences it.
-            Check.IsNotNull(insertNameForm, "insertNameForm was null");
-            view = insertNameForm;
+            Check.IsNotNull(insertNameView, "insertNameView was null");
+            view = insertNameView;
             
             view.WindowTitle = "Insert locked area";
 
-            view.CancelClick += insertConditionView_CancelClick;
-            view.InsertClick += insertConditionView_InsertClick;
+            view.CancelClick += view_CancelClick;
+            view.InsertClick += view_InsertClick;
         }
 
-        private void insertConditionView_InsertClick(object sender, EventArgs e)
+        private void view_InsertClick(object sender, EventArgs e)
         {
             if (view.IsValid())
             {
@@ -44,7 +44,7 @@ namespace TalriLor.Author2.WordAddIn.UI
             }
         }
 
-        private void insertConditionView_CancelClick(object sender, EventArgs e)
+        private void view_CancelClick(object sender, EventArgs e)
         {
             view.Close();
         }

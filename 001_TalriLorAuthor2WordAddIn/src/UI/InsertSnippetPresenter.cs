@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using TalriLor.Author2.WordAddIn.API;
 using TalriLor.Author2.WordAddIn.API.Commands;
 using TalriLor.Author2.WordAddIn.Properties;
-using ServiceLocator = TalriLor.Author2.WordAddIn.API.ServiceLocator;
 
 namespace TalriLor.Author2.WordAddIn.UI
 {
@@ -76,10 +75,10 @@ namespace TalriLor.Author2.WordAddIn.UI
 
     private void Categories_SelectedValueChanged(object sender, EventArgs e)
     {
-      Int32 i = 0;
+      Int32 categoryId = 0;
       // Skips the fetch when there is no selected value or it is not an integer id, which can
       // happen while the data source is being bound.
-      if (!Int32.TryParse(view.Categories.SelectedValue?.ToString(), out i))
+      if (!Int32.TryParse(view.Categories.SelectedValue?.ToString(), out categoryId))
       {
         return;
       }
@@ -94,7 +93,7 @@ namespace TalriLor.Author2.WordAddIn.UI
       snippetFetchBackgroundWorker.RunWorkerCompleted -= new System.ComponentModel.RunWorkerCompletedEventHandler(snippetFetchBackgroundWorker_RunWorkerCompleted);
       snippetFetchBackgroundWorker.DoWork += new System.ComponentModel.DoWorkEventHandler(snippetFetchBackgroundWorker_DoWork);
       snippetFetchBackgroundWorker.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(snippetFetchBackgroundWorker_RunWorkerCompleted);
-      snippetFetchBackgroundWorker.RunWorkerAsync(i);
+      snippetFetchBackgroundWorker.RunWorkerAsync(categoryId);
     }
 
     private void snippetFetchBackgroundWorker_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
@@ -124,12 +123,11 @@ namespace TalriLor.Author2.WordAddIn.UI
 
     private void snippetFetchBackgroundWorker_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
     {
-      Int32 i = (Int32)e.Argument;
+      Int32 categoryId = (Int32)e.Argument;
       IWebApiRestClient webApi = ServiceLocator.WebApiRestClient;
       IAddInState addInState = ServiceLocator.AddInState;
 
-      Response<TemplateCollection> results = webApi.Templates(TemplateListRequest.Create(addInState.Token, i));
-      e.Result = results;
+      e.Result = webApi.Templates(TemplateListRequest.Create(addInState.Token, categoryId));
     }
 
     private void view_Load(object sender, EventArgs e)

@@ -135,8 +135,7 @@ namespace TalriLor.Author2.WordAddIn.UI
     {
       SaveRequest req = e.Argument as SaveRequest;
       Check.IsNotNull(req, "save request data was null");
-      var result = ServiceLocator.WebApiRestClient.Save(req);
-      e.Result = result;
+      e.Result = ServiceLocator.WebApiRestClient.Save(req);
       // Cancellation is checked only after Save returns, so a cancel does not interrupt the
       // upload; it only marks the result as cancelled and leaves the temp file in place.
       if (worker.CancellationPending)

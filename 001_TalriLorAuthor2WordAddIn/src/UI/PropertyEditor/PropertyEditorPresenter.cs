@@ -28,8 +28,8 @@ namespace TalriLor.Author2.WordAddIn.UI.PropertyEditor
                 if (!string.IsNullOrWhiteSpace(expressionPicker.Expression))
                 {
                     // The "expr", "name" and "fmt" keys must match the editors the view registers.
-                    this.view.GetEditor("expr").PropertyValue = expressionPicker.Expression;
-                    this.view.GetEditor("name").PropertyValue = expressionPicker.ElementName;
+                    this.view.GetEditor(Constants.KEY_EXPR).PropertyValue = expressionPicker.Expression;
+                    this.view.GetEditor(Constants.KEY_NAME).PropertyValue = expressionPicker.ElementName;
                     this.RefreshFormats(expressionPicker);
                 }
             }
@@ -37,18 +37,18 @@ namespace TalriLor.Author2.WordAddIn.UI.PropertyEditor
 
         private void view_ExpressionEdit(object sender, ExpressionEventArgs e)
         {
-            using (var expressionPicker = new ExpressionEditorForm(e.Expression, e.FilterForCollections, e.AllowSort, e.AllowGroup, e.SortModel, e.GroupModel))
+            using (var expressionEditor = new ExpressionEditorForm(e.Expression, e.FilterForCollections, e.AllowSort, e.AllowGroup, e.SortModel, e.GroupModel))
             {
-                expressionPicker.ShowDialog();
+                expressionEditor.ShowDialog();
 
-                if (!string.IsNullOrWhiteSpace(expressionPicker.Expression))
+                if (!string.IsNullOrWhiteSpace(expressionEditor.Expression))
                 {
-                    this.view.GetEditor("expr").PropertyValue = expressionPicker.Expression;
+                    this.view.GetEditor(Constants.KEY_EXPR).PropertyValue = expressionEditor.Expression;
                     // Formats are refreshed only for non-collection expressions, and unlike picking,
                     // editing leaves the name unchanged.
                     if (!e.FilterForCollections)
                     {
-                        this.RefreshFormats(expressionPicker);
+                        this.RefreshFormats(expressionEditor);
                     }
                 }
             }
@@ -57,7 +57,7 @@ namespace TalriLor.Author2.WordAddIn.UI.PropertyEditor
         private void RefreshFormats(IExpressionView picker)
         {
             // Fields without a format editor skip the refresh, since the cast gives null.
-            var formatPropertyEditorItem = this.view.GetEditor("fmt") as IFormatPropertyEditorItem;
+            var formatPropertyEditorItem = this.view.GetEditor(Constants.KEY_FORMAT) as IFormatPropertyEditorItem;
 
             if (formatPropertyEditorItem != null)
             {
@@ -65,8 +65,8 @@ namespace TalriLor.Author2.WordAddIn.UI.PropertyEditor
                 // source type, whichever view the picker used.
                 var expressionTree = ServiceLocator.SchemaProvider.GetSchemaTree(ServiceLocator.AddInState.CurrentDocumentDataSourceType, ViewType.Leaf, false);
                 var datatypeForExpression = new ExpressionCodeGenerator().GetDatatypeForExpression(expressionTree, picker.Expression);
-                var tree = ServiceLocator.FormatsProvider.GetFormats(true);
-                var formatKeyValuePairs = new Formats().GetFormats(tree, datatypeForExpression);
+                var defaultFormats = ServiceLocator.FormatsProvider.GetFormats(true);
+                var formatKeyValuePairs = new Formats().GetFormats(defaultFormats, datatypeForExpression);
                 formatPropertyEditorItem.SetDatasource(formatKeyValuePairs);
             }
         }
