@@ -1,6 +1,5 @@
 using System;
 
-using TalriLor.IO.Contracts.DesktopAgent.Commons;
 
 namespace TalriLor.IO.Contracts.DesktopAgent
 {

@@ -24,7 +24,7 @@ namespace TalriLor.IO.Contracts.DesktopAgent
         /// <summary>
         /// Resolves all implementations of the specified type.
         /// </summary>
-        /// <typeparam name="T"></typeparam>
+        /// <param name="type"></param>
         /// <returns></returns>
         Array ResolveAll(Type type);
     }

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 namespace TalriLor.IO.Contracts.DesktopAgent
 {
     /// <summary>
-    /// Defines a message that can be handled by the specified type of message
+    /// Defines a handler for messages of the specified type
     /// </summary>
     /// <typeparam name="T"></typeparam>
     public interface IHandles<T> where T : BaseMessage

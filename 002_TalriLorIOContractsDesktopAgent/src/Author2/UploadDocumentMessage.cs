@@ -1,4 +1,3 @@
-using TalriLor.IO.Contracts.DesktopAgent.Author2;
 
 namespace TalriLor.IO.Contracts.DesktopAgent.Author2
 {

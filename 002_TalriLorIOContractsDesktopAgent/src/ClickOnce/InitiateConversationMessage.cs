@@ -1,4 +1,3 @@
-using TalriLor.IO.Contracts.DesktopAgent.ClickOnce;
 
 namespace TalriLor.IO.Contracts.DesktopAgent.ClickOnce
 {

@@ -2,7 +2,6 @@ using System;
 
 namespace TalriLor.IO.Contracts.DesktopAgent.Commons.Documents
 {
-    using Newtonsoft.Json;
 
     /// <summary>
     /// Adds the keys that identify a lender product, so a document can be matched to a sourcing

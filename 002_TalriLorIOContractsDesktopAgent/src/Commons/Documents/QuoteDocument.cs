@@ -2,7 +2,6 @@ using System;
 
 namespace TalriLor.IO.Contracts.DesktopAgent.Commons.Documents
 {
-    using Newtonsoft.Json;
 
     [Serializable]
     public class QuoteDocument

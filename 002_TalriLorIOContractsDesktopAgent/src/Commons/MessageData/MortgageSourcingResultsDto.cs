@@ -1,12 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Xml.Serialization;
-using TalriLor.IO.Contracts.DesktopAgent.Commons;
 using TalriLor.IO.Contracts.DesktopAgent.Commons.Documents;
 
 namespace TalriLor.IO.Contracts.DesktopAgent.Commons.MessageData
 {
-    using Newtonsoft.Json;
 
     /// <summary>
     /// [Serializable] marks the type for binary and remoting serializers. All figures are kept as
