@@ -7,7 +7,7 @@ namespace TalriLor.IO.DesktopAgent
 {
 	public class DesktopAgentEntryPoint
 	{
-		private const string LogFileLocation = "desktop-agent.log";
+		private const string LogFileName = "desktop-agent.log";
 		private const string LaunchProtocol = "iodta:";
 		/// <summary>
 		/// Stays false until XmlConfigurator.Configure returns, so crashes before then go to the
@@ -64,7 +64,7 @@ namespace TalriLor.IO.DesktopAgent
 				// Otherwise write to file
 				var message = string.Format("FATAL EXCEPTION:\nMessage: {0} \nSite: {1}\nStack:\n{2}\n", ex.Message, ex.TargetSite.ToString(), ex.StackTrace);
 
-				File.AppendAllText(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), LogFileLocation), message);
+				File.AppendAllText(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), LogFileName), message);
 			}
 		}
 	}
