@@ -53,14 +53,14 @@ namespace Talrilor.SupportDataCollector
             ui.ShowDialog();
         }
 
-        public static void OnDemandHandler(string selectedEnvironmentoWebAppUrl)
+        public static void OnDemandHandler(string selectedEnvironmentIoWebAppUrl)
         {
             List<IInfoProvider> providerList = new List<IInfoProvider>();
             providerList.AddRange(defaultProviders);
             providerList.AddRange(customProviders);
             // Stored statically before the form opens, so the form can read it; a crash report
             // leaves the last stored value in place.
-            selectedEnvIoWebAppUrl = selectedEnvironmentoWebAppUrl;
+            selectedEnvIoWebAppUrl = selectedEnvironmentIoWebAppUrl;
             LaunchUI(providerList, false);
         }
 

@@ -22,9 +22,7 @@ namespace Talrilor.SupportDataCollector.Client
                 // WebException.
                 var response = client.UploadValues(Endpoint, values);
                 // The response body is read as UTF-8.
-                var result = transportEncoding.GetString(response);
-
-                return result;
+                return transportEncoding.GetString(response);
             }
         }
     }

@@ -21,9 +21,9 @@ namespace Talrilor.SupportDataCollector.Provider
         public void Collect(TextWriter writer)
         {
             // FullName already includes the version, culture and public key token.
-            var assembly = typeInAssembly.Assembly.GetName();
+            var assemblyName = typeInAssembly.Assembly.GetName();
 
-            writer.WriteLine("Assembly: {0} version {1}", assembly.FullName, assembly.Version);
+            writer.WriteLine("Assembly: {0} version {1}", assemblyName.FullName, assemblyName.Version);
         }
     }
 }

@@ -22,15 +22,15 @@ namespace Talrilor.SupportDataCollector.Provider
         /// <summary>
         /// Recurses down the InnerException chain, writing the outermost exception first.
         /// </summary>
-        private void WriteException(TextWriter writer, Exception exceptionThrown)
+        private void WriteException(TextWriter writer, Exception exception)
         {
-            writer.WriteLine("Message: {0}", exceptionThrown.Message);
+            writer.WriteLine("Message: {0}", exception.Message);
             // StackTrace is null for an exception that was never thrown, and then prints empty.
-            writer.WriteLine("Stack trace:\n{0}", exceptionThrown.StackTrace);
-            if(exceptionThrown.InnerException != null)
+            writer.WriteLine("Stack trace:\n{0}", exception.StackTrace);
+            if(exception.InnerException != null)
             {
                 writer.WriteLine("Inner exception:\n");
-                WriteException(writer, exceptionThrown.InnerException);
+                WriteException(writer, exception.InnerException);
             }
         }
     }

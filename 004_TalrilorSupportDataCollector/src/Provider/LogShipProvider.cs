@@ -36,10 +36,10 @@ namespace Talrilor.SupportDataCollector.Provider
             try
             {
                 // Lazy sequence: each enumeration reopens and rereads the file from the start.
-                var infolog = ReadLogLinesShared(logPath);
+                var logLines = ReadLogLinesShared(logPath);
                 // First full pass only counts lines; the output loop reads the file a second time.
-                int count = infolog.Count();
-                IEnumerable<string> lastLinesOfLog = infolog;
+                int count = logLines.Count();
+                IEnumerable<string> lastLinesOfLog = logLines;
                 if (count > 100)
                 {
                     // Keeps the last 100 lines: with 250 lines, skips 150. If the file grows
