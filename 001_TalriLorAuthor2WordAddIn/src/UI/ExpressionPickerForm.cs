@@ -43,8 +43,8 @@ namespace TalriLor.Author2.WordAddIn.UI
 
         /// <summary>
         /// Walks up the content control chain to the nearest control whose metadata type is listed
-        /// in controlTypesWithExpression. Returns an empty context at the top of the chain, or if Word throws a
-        /// COM exception on the way.
+        /// in controlTypesWithExpression. Returns an empty context at the top of the chain, or if Word
+        /// throws a COM exception on the way.
         /// </summary>
         private ControlContext GetParentContext(Word.ContentControl parentControl)
         {
